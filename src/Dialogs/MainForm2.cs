@@ -1,0 +1,381 @@
+namespace Dialogs {
+    
+    
+    /// <summary>
+    ///Vocup Formular
+    ///</summary>
+    public partial class MainForm2 : System.Windows.Forms.Form {
+        
+        /// <summary>
+        ///Open a vocabulary file and refresh the file tree
+        ///</summary>
+        private void OpenFile() {
+            this.FileList.Enabled = false;
+            System.Windows.Forms.OpenFileDialog fileSelectionDialog = new System.Windows.Forms.OpenFileDialog();
+            fileSelectionDialog.Title = Vocup.Properties.language.open_title;
+            fileSelectionDialog.InitialDirectory = (System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + (@"\" + Vocup.Properties.language.personal_directory));
+            fileSelectionDialog.Filter = (Vocup.Properties.language.personal_directory + @"\*.");
+            if ((fileSelectionDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)) {
+                bool dialogCanceled = true;
+                if (this.isDirty) {
+                    dialogCanceled = this.saveDialog();
+                }
+                if (dialogCanceled) {
+                    this.FileList.BeginUpdate();
+                    this.loadFile(fileSelectionDialog.FileName);
+                    this.FileList.EndUpdate();
+                    this.FileList.Enabled = true;
+                    this.FileList.BackColor = System.Drawing.SystemColors.Window;
+                    this.CategoryTree.SelectedNode = this.CategoryTree.Nodes[0];
+                }
+            }
+            else {
+                this.FileList.Enabled = true;
+            }
+            bool wasExpanded = this.CategoryTree.Nodes[0].IsExpanded;
+            this.refreshTree(this.CategoryTree.Nodes[0]);
+            this.CategoryTree.CollapseAll();
+            if (wasExpanded) {
+                this.CategoryTree.Nodes[0].Expand();
+            }
+        }
+        
+        /// <summary>
+        ///New file
+        ///</summary>
+        private void NewFile() {
+            this.FileList.Enabled = false;
+            MainForm newfile = new MainForm();
+            newfile.Text = Vocup.Properties.language.new_file_title;
+            newfile.Icon = System.Drawing.Icon.FromHandle(Vocup.icons.blank_file.GetHicon());
+            newfile.OptionsGroup.Enabled = false;
+            System.Windows.Forms.DialogResult result = newfile.ShowDialog();
+            if ((System.Windows.Forms.DialogResult.OK == result)) {
+                bool dialogCanceled = true;
+                if (this.isDirty) {
+                    dialogCanceled = this.saveDialog();
+                }
+                else if (this.isLoaded) {
+                    this.saveFile(false);
+                }
+                if (dialogCanceled) {
+                    this.FileList.BeginUpdate();
+                    this.FileList.GridLines = Vocup.Properties.Settings.Default.GridLines;
+                    this.FileList.Clear();
+                    this.FileList.Columns.Clear();
+                    this.FileList.BackColor = System.Drawing.SystemColors.Window;
+                    this.FileList.Columns.Add("", 20);
+                    if ((this.WindowState == System.Windows.Forms.FormWindowState.Maximized)) {
+                        int qListViewWidth = this.FileList.Width;
+                        int currentScrollbarWidth = 20;
+                        int practiseColumnWidth = 100;
+                        int columnWidth = ((((qListViewWidth - currentScrollbarWidth) 
+                                    - practiseColumnWidth) 
+                                    - 22) 
+                                    / 2);
+                        this.FileList.Columns.Add(newfile.SourceTextBox.Text, columnWidth);
+                        this.FileList.Columns.Add(newfile.TargetTextBox.Text, columnWidth);
+                    }
+                    else {
+                        this.FileList.Columns.Add(newfile.SourceTextBox.Text, 155);
+                        this.FileList.Columns.Add(newfile.TargetTextBox.Text, 200);
+                    }
+                    this.FileList.Columns.Add(Vocup.Properties.language.last_practise, 100);
+                    this.FileList.Enabled = true;
+                    this.FileList.EndUpdate();
+                    this.currentFilePath = "";
+                    this.isLoaded = false;
+                    this.updateStatus();
+                    this.VocableGroupBox.Enabled = true;
+                    this.LearningGroupBox.Enabled = true;
+                    this.SettingsGroupBox.Enabled = true;
+                    this.PracticeGroupBox.Visible = true;
+                    this.RemoveButton.Enabled = false;
+                    this.DeleteMenuItem.Enabled = false;
+                    this.StartMenuItem.Enabled = true;
+                    this.CloseMenuItem.Enabled = true;
+                    this.ShowAnswerButton.Enabled = false;
+                    this.ExportAllMenuItem.Enabled = false;
+                    this.ChooseSynonymButton.Enabled = false;
+                    this.SynonymTextBox.Text = "";
+                    this.SynonymTextBox.Enabled = false;
+                    this.AddVocableMenuItem.Enabled = true;
+                    this.EditVocableMenuItem.Enabled = false;
+                    this.EditToolButton.Enabled = false;
+                    this.FilterMenuItem.Enabled = false;
+                    this.SortMenuItem.Enabled = false;
+                    this.resetBtnChanged();
+                    this.StartButton.Focus();
+                    this.pendingText = "";
+                    this.Text = Vocup.Properties.language.name;
+                    this.CategoryTree.SelectedNode = this.CategoryTree.Nodes[0];
+                    if (newfile.SecondModeRadio.Checked) {
+                        this.fileFormat = "0";
+                    }
+                    else if (newfile.FirstModeRadio.Checked) {
+                        this.fileFormat = "3";
+                    }
+                }
+            }
+            else {
+                this.FileList.Enabled = true;
+            }
+        }
+        
+        private void ResetView() {
+            this.FileList.Clear();
+            this.FileList.Columns.Clear();
+            this.FileList.Enabled = false;
+            this.FileList.BackColor = System.Windows.Forms.Control.DefaultBackColor;
+            this.FileList.Update();
+            this.VocableGroupBox.Enabled = false;
+            this.LearningGroupBox.Enabled = false;
+            this.SettingsGroupBox.Enabled = false;
+            this.PracticeGroupBox.Visible = false;
+            this.RemoveButton.Enabled = false;
+            this.DeleteMenuItem.Enabled = false;
+            this.StartMenuItem.Enabled = false;
+            this.CloseMenuItem.Enabled = false;
+            this.CheckButton.Enabled = false;
+            this.ImportMenuItem.Enabled = false;
+            this.ShowAnswerButton.Enabled = false;
+            this.ExportAllMenuItem.Enabled = false;
+            this.SynonymTextBox.Enabled = false;
+            this.SynonymTextBox.Text = "";
+            this.AddVocableMenuItem.Enabled = false;
+            this.ToolbarSaveButton.Enabled = false;
+            this.ExportMenuItem.Enabled = false;
+            this.ViewMenuItem.Enabled = false;
+            this.EditVocableMenuItem.Enabled = false;
+            this.EditToolButton.Enabled = false;
+            this.FilterMenuItem.Enabled = false;
+            this.SortMenuItem.Enabled = false;
+            this.pendingText = "";
+            this.isDirty = false;
+            this.fileFormat = "";
+            this.currentFilePath = "";
+            this.Text = Vocup.Properties.language.name;
+            this.CategoryTree.SelectedNode = this.CategoryTree.Nodes[0];
+        }
+        
+        /// <summary>
+        ///Add a vocable to the list and offer to add the next one
+        ///</summary>
+        private void AddVocable(bool path) {
+            string left_text = this.FileList.Columns[1].Text;
+            string right_text = this.FileList.Columns[2].Text;
+            VocableDialog vocable = new VocableDialog();
+            vocable.Text = Vocup.Properties.language.new_vocable_title;
+            vocable.Icon = System.Drawing.Icon.FromHandle(Vocup.icons.Add.GetHicon());
+            vocable.LeftLabel.Text = left_text;
+            vocable.RightLabel.Text = right_text;
+            vocable.SynonymLabel.Text = (right_text + (@"”" + (Vocup.Properties.language.synonym + @"(")));
+            vocable.SynonymPanel.Enabled = false;
+            if (path) {
+                vocable.ContinueButton.Text = Vocup.Properties.language.fertig;
+                vocable.ContinueButton.TabIndex = 0;
+                vocable.AcceptButton = vocable.ContinueButton;
+                vocable.LeftTextBox.Select();
+            }
+            System.Windows.Forms.DialogResult result = vocable.ShowDialog();
+            if ((System.Windows.Forms.DialogResult.OK == result)) {
+                bool exists = false;
+                for (int i = 0; (i < this.FileList.Items.Count); i = (i + 1)) {
+                    if (((this.FileList.Items[i].SubItems[1].Text == vocable.LeftTextBox.Text) 
+                                && (this.FileList.Items[i].SubItems[2].Text == vocable.RightTextBox.Text))) {
+                        exists = true;
+                    }
+                }
+                if ((false == exists)) {
+                    System.Windows.Forms.ListViewItem newListItem;
+                    if ((vocable.SynonymInput.Text == "")) {
+                        string[] subItems = new string[4];
+                        subItems[0] = "";
+                        subItems[1] = vocable.LeftTextBox.Text;
+                        subItems[2] = vocable.RightTextBox.Text;
+                        subItems[3] = "";
+                        newListItem = new System.Windows.Forms.ListViewItem(subItems);
+                        newListItem.ImageIndex = 0;
+                        newListItem.Tag = 0;
+                        this.FileList.Items.Add(newListItem);
+                        newListItem.Selected = true;
+                        newListItem.Focused = true;
+                        newListItem.EnsureVisible();
+                    }
+                    else {
+                        string[] subItems = new string[4];
+                        subItems[0] = "";
+                        subItems[1] = vocable.LeftTextBox.Text;
+                        subItems[2] = ((vocable.RightTextBox.Text + @"<") 
+                                    + vocable.SynonymInput.Text);
+                        subItems[3] = "";
+                        newListItem = new System.Windows.Forms.ListViewItem(subItems);
+                        newListItem.ImageIndex = 0;
+                        newListItem.Tag = 0;
+                        this.FileList.Items.Add(newListItem);
+                        newListItem.Selected = true;
+                        newListItem.Focused = true;
+                        newListItem.EnsureVisible();
+                    }
+                    this.updateStatus();
+                    this.RemoveButton.Enabled = true;
+                    this.DeleteMenuItem.Enabled = true;
+                    this.EditVocableMenuItem.Enabled = true;
+                    this.EditToolButton.Enabled = true;
+                    this.FilterMenuItem.Enabled = true;
+                    this.SortMenuItem.Enabled = true;
+                    this.resetBtnChanged();
+                    this.AddVocable(true);
+                }
+                else {
+                    System.Windows.Forms.MessageBox.Show(Vocup.Properties.language.messagebox_vocable_exists, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                    this.AddVocable(true);
+                }
+            }
+            this.SynonymTextBox.Enabled = true;
+        }
+        
+        private void EditVocable() {
+            string left_text = this.FileList.Columns[1].Text;
+            string right_text = this.FileList.Columns[2].Text;
+            VocableDialog vocable = new VocableDialog();
+            vocable.Text = Vocup.Properties.language.vocable_edit_title;
+            vocable.Icon = System.Drawing.Icon.FromHandle(Vocup.icons.Edit.GetHicon());
+            vocable.OkButton.Text = Vocup.Properties.language.ok;
+            vocable.LeftLabel.Text = left_text;
+            vocable.RightLabel.Text = right_text;
+            vocable.SynonymLabel.Text = (right_text + (@"”" + (Vocup.Properties.language.synonym + @"(")));
+            string cachetext = this.FileList.SelectedItems[0].SubItems[1].Text;
+            string cachetext2 = this.FileList.SelectedItems[0].SubItems[2].Text;
+            string[] Text = cachetext2.Split('=');
+            string left = Text[0];
+            string right = "";
+            if ((Text.Length > 1)) {
+                right = Text[1];
+            }
+            vocable.LeftTextBox.Text = cachetext;
+            vocable.RightTextBox.Text = left;
+            vocable.SynonymInput.Text = right;
+            vocable.SynonymPanel.Enabled = true;
+            System.Windows.Forms.DialogResult result = vocable.ShowDialog();
+            if (((((vocable.LeftTextBox.Text != cachetext) 
+                        || ((vocable.RightTextBox.Text != left) 
+                        || (vocable.SynonymInput.Text != right))) 
+                        || vocable.ResetCheckBox.Checked) 
+                        && (System.Windows.Forms.DialogResult.OK == result))) {
+                bool exists = false;
+                for (int i = 0; (i < this.FileList.Items.Count); i = (i + 1)) {
+                    if (((this.FileList.Items[i].SubItems[1].Text == vocable.LeftTextBox.Text) 
+                                && (this.FileList.Items[i].SubItems[2].Text == vocable.RightTextBox.Text))) {
+                        exists = (this.FileList.Items[i].Selected == false);
+                    }
+                }
+                if (exists) {
+                    System.Windows.Forms.MessageBox.Show(Vocup.Properties.language.messagebox_cant_edit, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                }
+                else {
+                    if ((vocable.SynonymInput.Text == "")) {
+                        this.FileList.SelectedItems[0].SubItems[1].Text = vocable.LeftTextBox.Text;
+                        this.FileList.SelectedItems[0].SubItems[2].Text = vocable.RightTextBox.Text;
+                    }
+                    else {
+                        this.FileList.SelectedItems[0].SubItems[1].Text = vocable.LeftTextBox.Text;
+                        this.FileList.SelectedItems[0].SubItems[2].Text = (vocable.RightTextBox.Text + (@"<" + vocable.SynonymInput.Text));
+                    }
+                    this.FileList.SelectedItems[0].EnsureVisible();
+                    if (vocable.ResetCheckBox.Checked) {
+                        this.FileList.SelectedItems[0].ImageIndex = 0;
+                        this.FileList.SelectedItems[0].Tag = 0;
+                    }
+                    this.updateStatus();
+                }
+                this.resetBtnChanged();
+            }
+            this.StartButton.Focus();
+        }
+        
+        /// <summary>
+        ///Remove vocable from Vocable List
+        ///</summary>
+        private void DeleteVocable() {
+            this.FileList.BeginUpdate();
+            int selectedIndex = this.FileList.FocusedItem.Index;
+            if ((this.FileList.Items.Count > 1)) {
+                if ((selectedIndex == 0)) {
+                    this.FileList.FocusedItem.Remove();
+                    this.FileList.Items[0].Selected = true;
+                }
+                else {
+                    this.FileList.FocusedItem.Remove();
+                    this.FileList.Items[(selectedIndex - 1)].Selected = true;
+                }
+            }
+            else if ((this.FileList.Items.Count == 1)) {
+                this.FileList.FocusedItem.Remove();
+                this.RemoveButton.Enabled = false;
+                this.DeleteMenuItem.Enabled = false;
+                this.CheckButton.Enabled = false;
+                this.ImportMenuItem.Enabled = false;
+                this.ShowAnswerButton.Enabled = false;
+                this.ExportAllMenuItem.Enabled = false;
+                this.ChooseSynonymButton.Enabled = false;
+                this.SynonymTextBox.Enabled = false;
+                this.EditToolButton.Enabled = false;
+                this.EditVocableMenuItem.Enabled = false;
+                this.FilterMenuItem.Enabled = false;
+                this.SortMenuItem.Enabled = false;
+            }
+            this.updateStatus();
+            this.resetBtnChanged();
+            this.FileList.EndUpdate();
+            this.StartButton.Focus();
+        }
+        
+        /// <summary>
+        ///Edit column headings and file settings
+        ///</summary>
+        private void EditFileSettings() {
+            MainForm fileEd = new MainForm();
+            fileEd.Text = Vocup.Properties.language.vocable_file_edit_title;
+            fileEd.Icon = System.Drawing.Icon.FromHandle(Vocup.icons.settings_file.GetHicon());
+            fileEd.SourceTextBox.Text = this.FileList.Columns[1].Text;
+            fileEd.TargetTextBox.Text = this.FileList.Columns[2].Text;
+            fileEd.OptionsGroup.Enabled = true;
+            if ((this.fileFormat == "3")) {
+                fileEd.FirstModeRadio.Checked = true;
+            }
+            else {
+                fileEd.SecondModeRadio.Checked = true;
+            }
+            System.Windows.Forms.DialogResult result = fileEd.ShowDialog();
+            if ((System.Windows.Forms.DialogResult.OK == result)) {
+                this.FileList.BeginUpdate();
+                if (((this.FileList.Columns[1].Text != fileEd.SourceTextBox.Text) 
+                            || (this.FileList.Columns[2].Text != fileEd.TargetTextBox.Text))) {
+                    this.FileList.Columns[1].Text = fileEd.SourceTextBox.Text;
+                    this.FileList.Columns[2].Text = fileEd.TargetTextBox.Text;
+                    this.updateStatus();
+                }
+                this.FileList.EndUpdate();
+                if ((true == fileEd.OptionCheckBox.Checked)) {
+                    int iMaxCounter = this.FileList.Items.Count;
+                    if ((iMaxCounter > 0)) {
+                        for (int i = 0; (i < iMaxCounter); i = (i + 1)) {
+                            this.FileList.Items[i].ImageIndex = 0;
+                            this.FileList.Items[i].Tag = 0;
+                        }
+                    }
+                }
+                if ((true == fileEd.FirstModeRadio.Checked)) {
+                    this.fileFormat = "3";
+                }
+                else {
+                    this.fileFormat = "0";
+                }
+                this.updateStatus();
+            }
+            this.resetBtnChanged();
+            this.StartButton.Focus();
+        }
+    }
+}
