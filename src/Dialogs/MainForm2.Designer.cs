@@ -99,6 +99,12 @@ namespace Dialogs
 		private int totalItems;
 		private bool isLoading;
 		private bool isDirty2;
+		private System.ComponentModel.IContainer components = null;
+		private bool isDirty;
+		private bool isLoaded;
+		private string fileFormat;
+		private string currentFilePath;
+		private string pendingText;
 
         protected override void Dispose(bool disposing)
 		{

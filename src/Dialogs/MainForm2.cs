@@ -6,6 +6,10 @@ namespace Dialogs {
     ///</summary>
     public partial class MainForm2 : System.Windows.Forms.Form {
         
+        public MainForm2() {
+            this.InitializeComponent();
+        }
+        
         /// <summary>
         ///Open a vocabulary file and refresh the file tree
         ///</summary>
@@ -377,5 +381,165 @@ namespace Dialogs {
             this.resetBtnChanged();
             this.StartButton.Focus();
         }
+        
+        /// <summary>
+        ///Apply the settings, make the vocabulary folder the root of the tree and show no book
+        ///</summary>
+        private void MainForm2_Load(object sender, System.EventArgs e) {
+            this.FileList.GridLines = Vocup.Properties.Settings.Default.GridLines;
+            string personalDirectory = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), Vocup.Properties.language.personal_directory);
+            System.IO.Directory.CreateDirectory(personalDirectory);
+            System.Windows.Forms.TreeNode rootNode = new System.Windows.Forms.TreeNode(Vocup.Properties.language.personal_directory, 0, 0);
+            rootNode.Tag = personalDirectory;
+            this.CategoryTree.Nodes.Add(rootNode);
+            this.refreshTree(rootNode);
+            this.ResetView();
+        }
+        
+        /// <summary>
+        ///Picture of a practice state: 0 not practised, 1 wrong, 2 correct, 3 finished
+        ///</summary>
+        private static int stateImage(int state) {
+            if ((state > Vocup.Properties.Settings.Default.max)) {
+                return 3;
+            }
+            return System.Math.Min(state, 2);
+        }
+        
+        /// <summary>
+        ///Count the vocables per practice state
+        ///</summary>
+        private void updateStatus() {
+            int[] counts = new int[4];
+            for (int i = 0; (i < this.FileList.Items.Count); i = (i + 1)) {
+                counts[stateImage(((int)(this.FileList.Items[i].Tag)))] = (counts[stateImage(((int)(this.FileList.Items[i].Tag)))] + 1);
+            }
+            this.CountLabel.Text = this.FileList.Items.Count.ToString();
+            this.SizeLabel.Text = counts[0].ToString();
+            this.DateLabel.Text = counts[1].ToString();
+            this.TypeLabel.Text = counts[2].ToString();
+            this.AttributesLabel.Text = counts[3].ToString();
+        }
+        
+        /// <summary>
+        ///Mark the book as changed
+        ///</summary>
+        private void resetBtnChanged() {
+            this.isDirty = true;
+            this.ToolbarSaveButton.Enabled = true;
+            this.ExportMenuItem.Enabled = true;
+            this.ViewMenuItem.Enabled = true;
+        }
+        
+        private void viewMenu_Click(object sender, System.EventArgs e) {
+            this.NewFile();
+        }
+        
+        private void saveButton_Click(object sender, System.EventArgs e) {
+            this.NewFile();
+        }
+        
+        private void iconViewMenu_Click(object sender, System.EventArgs e) {
+            this.OpenFile();
+        }
+        
+        private void openButton_Click(object sender, System.EventArgs e) {
+            this.OpenFile();
+        }
+        
+        private void CloseMenuItem_Click(object sender, System.EventArgs e) {
+            this.EditFileSettings();
+        }
+        
+        private void searchButton_Click(object sender, System.EventArgs e) {
+            this.EditFileSettings();
+        }
+        
+        private void StartMenuItem_Click(object sender, System.EventArgs e) {
+            this.AddVocable(false);
+        }
+        
+        private void StartButton_Click(object sender, System.EventArgs e) {
+            this.AddVocable(false);
+        }
+        
+        private void ImportMenuItem_Click(object sender, System.EventArgs e) {
+            this.EditVocable();
+        }
+        
+        private void CheckButton_Click(object sender, System.EventArgs e) {
+            this.EditVocable();
+        }
+        
+        private void FileList_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e) {
+            this.EditVocable();
+        }
+        
+        private void ExportAllMenuItem_Click(object sender, System.EventArgs e) {
+            this.DeleteVocable();
+        }
+        
+        private void ShowAnswerButton_Click(object sender, System.EventArgs e) {
+            this.DeleteVocable();
+        }
+        
+        private void deleteMenu_Click(object sender, System.EventArgs e) {
+            this.Close();
+        }
+        
+        // Issue 3: book files and the folder tree
+        private bool loadFile(string path) { return false; }
+        private void saveFile(bool saveAs) { }
+        private bool saveDialog() { return true; }
+        private void refreshTree(System.Windows.Forms.TreeNode node) { }
+        private void ViewMenuItem_Click(object sender, System.EventArgs e) { }
+        private void ExportMenuItem_Click(object sender, System.EventArgs e) { }
+        private void AddVocableMenuItem_Click(object sender, System.EventArgs e) { }
+        private void ToolbarSaveButton_Click(object sender, System.EventArgs e) { }
+        private void CategoryTree_AfterCollapse(object sender, System.Windows.Forms.TreeViewEventArgs e) { }
+        private void CategoryTree_BeforeExpand(object sender, System.Windows.Forms.TreeViewCancelEventArgs e) { }
+        private void CategoryTree_Enter(object sender, System.EventArgs e) { }
+        private void CategoryTree_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e) { }
+        private void MainForm2_Shown(object sender, System.EventArgs e) { }
+        private void MainForm2_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) { }
+        
+        // Issue 4: vocables, search, sort
+        private void SynonymTextBox_TextChanged(object sender, System.EventArgs e) { }
+        private void SynonymTextBox_Enter(object sender, System.EventArgs e) { }
+        private void ChooseSynonymButton_Click(object sender, System.EventArgs e) { }
+        private void FileList_ItemSelectionChanged(object sender, System.Windows.Forms.ListViewItemSelectionChangedEventArgs e) { }
+        private void FileList_ColumnWidthChanging(object sender, System.Windows.Forms.ColumnWidthChangingEventArgs e) { }
+        private void FileList_ColumnWidthChanged(object sender, System.Windows.Forms.ColumnWidthChangedEventArgs e) { }
+        private void FileList_ColumnClick(object sender, System.Windows.Forms.ColumnClickEventArgs e) { }
+        private void MainForm2_SizeChanged(object sender, System.EventArgs e) { }
+        
+        // Issue 5: practise
+        private void DeleteMenuItem_Click(object sender, System.EventArgs e) { }
+        private void RemoveButton_Click(object sender, System.EventArgs e) { }
+        
+        // Issue 6: print
+        private void EditVocableMenuItem_Click(object sender, System.EventArgs e) { }
+        private void EditToolButton_Click(object sender, System.EventArgs e) { }
+        private void printDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e) { }
+        private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) { }
+        private void printPreviewDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e) { }
+        private void printPreviewDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) { }
+        
+        // Issue 7: CSV, merge, backup
+        private void bookmarksMenu_Click(object sender, System.EventArgs e) { }
+        private void SortMenuItem_Click(object sender, System.EventArgs e) { }
+        private void recentMenu_Click(object sender, System.EventArgs e) { }
+        private void zoomMenu_Click(object sender, System.EventArgs e) { }
+        private void fullScreenMenu_Click(object sender, System.EventArgs e) { }
+        
+        // Issue 8: special characters, options, about, help, donate, update, e-mail
+        private void aboutMenu_Click(object sender, System.EventArgs e) { }
+        private void moveMenu_Click(object sender, System.EventArgs e) { }
+        private void optionsMenu_Click(object sender, System.EventArgs e) { }
+        private void previewToolButton_Click(object sender, System.EventArgs e) { }
+        private void invertSelectionMenu_Click(object sender, System.EventArgs e) { }
+        private void settingsMenu_Click(object sender, System.EventArgs e) { }
+        private void exitMenu_Click(object sender, System.EventArgs e) { }
+        private void FilterMenuItem_Click(object sender, System.EventArgs e) { }
     }
 }

@@ -78,6 +78,11 @@ namespace Dialogs
             }
         }
 
+        // Issue 5: fills the list and the boxes
+        private void ProgressForm_Load(object sender, EventArgs e)
+        {
+        }
+
         private void CloseButton_Click(object sender, EventArgs e)
         {
             Close();

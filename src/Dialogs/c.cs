@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace Dialogs
+{
+    // Issue 8: special characters
+    public class c : Form
+    {
+    }
+}

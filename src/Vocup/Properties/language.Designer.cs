@@ -1,0 +1,109 @@
+namespace Vocup.Properties
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder",
+        "2.0.0.0")
+    ,
+     global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    internal class language
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        internal language()
+        {
+        }
+
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)
+        ]
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    var temp =
+                        new global::System.Resources.ResourceManager("Vocup.Properties.language", typeof (language).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)
+        ]
+        internal static global::System.Globalization.CultureInfo Culture
+        {
+            get { return resourceCulture; }
+            set { resourceCulture = value; }
+        }
+
+        internal static string fertig
+        {
+            get { return ResourceManager.GetString("fertig", resourceCulture); }
+        }
+
+        internal static string last_practise
+        {
+            get { return ResourceManager.GetString("last_practise", resourceCulture); }
+        }
+
+        internal static string messagebox_cant_edit
+        {
+            get { return ResourceManager.GetString("messagebox_cant_edit", resourceCulture); }
+        }
+
+        internal static string messagebox_vocable_exists
+        {
+            get { return ResourceManager.GetString("messagebox_vocable_exists", resourceCulture); }
+        }
+
+        internal static string name
+        {
+            get { return ResourceManager.GetString("name", resourceCulture); }
+        }
+
+        internal static string new_file_title
+        {
+            get { return ResourceManager.GetString("new_file_title", resourceCulture); }
+        }
+
+        internal static string new_vocable_title
+        {
+            get { return ResourceManager.GetString("new_vocable_title", resourceCulture); }
+        }
+
+        internal static string ok
+        {
+            get { return ResourceManager.GetString("ok", resourceCulture); }
+        }
+
+        internal static string open_title
+        {
+            get { return ResourceManager.GetString("open_title", resourceCulture); }
+        }
+
+        internal static string personal_directory
+        {
+            get { return ResourceManager.GetString("personal_directory", resourceCulture); }
+        }
+
+        internal static string synonym
+        {
+            get { return ResourceManager.GetString("synonym", resourceCulture); }
+        }
+
+        internal static string vocable_edit_title
+        {
+            get { return ResourceManager.GetString("vocable_edit_title", resourceCulture); }
+        }
+
+        internal static string vocable_file_edit_title
+        {
+            get { return ResourceManager.GetString("vocable_file_edit_title", resourceCulture); }
+        }
+    }
+}

@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Dialogs;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Vocup.Tests
+{
+    /// Drives the program's windows as a user would: private members by name, modal dialogs
+    /// answered by a callback once they are open.
+    internal static class Ui
+    {
+        /// The vocabulary folder, under the HOME that tests.runsettings gives the tests.
+        public static string Folder => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Vocabulary");
+
+        public static MainForm2 Start()
+        {
+            MainForm2 main = new MainForm2();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public static void Set(object owner, string name, object value)
+        {
+            owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(owner, value);
+        }
+
+        public static object Call(object owner, string name, params object[] args)
+        {
+            MethodInfo method = owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            try
+            {
+                return method.Invoke(owner, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// Clicks a menu item or button of a form by its field name.
+        public static void Click(object owner, string name)
+        {
+            object item = Get<object>(owner, name);
+            if (item is ToolStripItem tool) tool.PerformClick();
+            else ((Button)item).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// Runs answer on the next open form of type T (a modal dialog shown later), once.
+        public static void Answer<T>(Action<T> answer) where T : Form
+        {
+            Answer(form => form is T, form => answer((T)form));
+        }
+
+        /// Answers the next message box with the button that gives result; returns a getter of its text.
+        public static Func<string> AnswerMessage(DialogResult result = DialogResult.OK)
+        {
+            string text = null;
+            Answer(form => form.GetType().Name == "MessageBoxForm", form =>
+            {
+                text = Get<string>(form, "msgbox_text");
+                form.Controls.OfType<Button>().First(b => b.DialogResult == result).PerformClick();
+            });
+            return () => text;
+        }
+
+        private static void Answer(Func<Form, bool> match, Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(match);
+                if (form == null || !form.Visible) return;
+                timer.Dispose();
+                answer(form);
+            };
+            timer.Start();
+        }
+    }
+}
