@@ -62,16 +62,46 @@ namespace Vocup.Tests
             Answer(form => form is T, form => answer((T)form));
         }
 
-        /// Answers the next message box with the button that gives result; returns a getter of its text.
+        /// Answers the next message box with result; returns a getter of its text.
         public static Func<string> AnswerMessage(DialogResult result = DialogResult.OK)
         {
             string text = null;
             Answer(form => form.GetType().Name == "MessageBoxForm", form =>
             {
                 text = Get<string>(form, "msgbox_text");
-                form.Controls.OfType<Button>().First(b => b.DialogResult == result).PerformClick();
+                form.DialogResult = result;
             });
             return () => text;
+        }
+
+        /// Makes a new book through File > New with the given language names and practice mode.
+        public static void NewBook(MainForm2 main, string left = "Deutsch", string right = "English", bool askMotherTongue = false)
+        {
+            Answer<MainForm>(dialog =>
+            {
+                dialog.SourceTextBox.Text = left;
+                dialog.TargetTextBox.Text = right;
+                dialog.FirstModeRadio.Checked = askMotherTongue;
+                dialog.SecondModeRadio.Checked = !askMotherTongue;
+                dialog.OkButton.PerformClick();
+            });
+            Click(main, "viewMenu");
+        }
+
+        /// Puts a vocable into the open book as a loaded file holds it.
+        public static ListViewItem Vocable(MainForm2 main, string word, string translation, int state = 0, string date = "")
+        {
+            ListViewItem item = main.FileList.Items.Add(new ListViewItem(new[] { "", word, translation, date }));
+            item.Tag = state;
+            return item;
+        }
+
+        /// A new book file's path in the vocabulary folder, not there yet.
+        public static string NewPath(string name)
+        {
+            string path = Path.Combine(Folder, name + ".vhf");
+            File.Delete(path);
+            return path;
         }
 
         private static void Answer(Func<Form, bool> match, Action<Form> answer)

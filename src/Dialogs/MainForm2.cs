@@ -18,7 +18,7 @@ namespace Dialogs {
             System.Windows.Forms.OpenFileDialog fileSelectionDialog = new System.Windows.Forms.OpenFileDialog();
             fileSelectionDialog.Title = Vocup.Properties.language.open_title;
             fileSelectionDialog.InitialDirectory = (System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + (@"\" + Vocup.Properties.language.personal_directory));
-            fileSelectionDialog.Filter = (Vocup.Properties.language.personal_directory + @"\*.");
+            fileSelectionDialog.Filter = (Vocup.Properties.language.personal_directory + @" (*.vhf)|*.vhf");
             if ((fileSelectionDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)) {
                 bool dialogCanceled = true;
                 if (this.isDirty) {
@@ -487,21 +487,211 @@ namespace Dialogs {
             this.Close();
         }
         
-        // Issue 3: book files and the folder tree
-        private bool loadFile(string path) { return false; }
-        private void saveFile(bool saveAs) { }
-        private bool saveDialog() { return true; }
-        private void refreshTree(System.Windows.Forms.TreeNode node) { }
-        private void ViewMenuItem_Click(object sender, System.EventArgs e) { }
-        private void ExportMenuItem_Click(object sender, System.EventArgs e) { }
-        private void AddVocableMenuItem_Click(object sender, System.EventArgs e) { }
-        private void ToolbarSaveButton_Click(object sender, System.EventArgs e) { }
-        private void CategoryTree_AfterCollapse(object sender, System.Windows.Forms.TreeViewEventArgs e) { }
-        private void CategoryTree_BeforeExpand(object sender, System.Windows.Forms.TreeViewCancelEventArgs e) { }
-        private void CategoryTree_Enter(object sender, System.EventArgs e) { }
-        private void CategoryTree_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e) { }
-        private void MainForm2_Shown(object sender, System.EventArgs e) { }
-        private void MainForm2_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) { }
+        /// <summary>
+        ///Read a vocabulary book file into the list
+        ///</summary>
+        private void loadFile(string path) {
+            string[] lines = null;
+            try {
+                lines = System.IO.File.ReadAllLines(path, System.Text.Encoding.UTF8);
+            }
+            catch (System.Exception) {
+            }
+            bool isBook = ((lines != null) 
+                        && ((lines.Length >= 3) 
+                        && ((lines[0] != "") 
+                        && ((lines[1] != "") 
+                        && ((lines[2] == "0") 
+                        || (lines[2] == "3"))))));
+            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> items = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
+            for (int i = 3; (isBook 
+                        && (i < lines.Length)); i = (i + 1)) {
+                string[] fields = lines[i].Split('#');
+                int state = 0;
+                isBook = ((fields.Length == 4) 
+                            && int.TryParse(fields[2], out state));
+                if (isBook) {
+                    System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem(new string[] {
+                                "",
+                                fields[0],
+                                fields[1],
+                                fields[3]});
+                    item.Tag = state;
+                    item.ImageIndex = stateImage(state);
+                    items.Add(item);
+                }
+            }
+            if ((isBook == false)) {
+                System.Windows.Forms.MessageBox.Show(Vocup.Properties.language.messagebox_no_book, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                return;
+            }
+            this.FileList.Clear();
+            this.FileList.Columns.Clear();
+            this.FileList.GridLines = Vocup.Properties.Settings.Default.GridLines;
+            this.FileList.BackColor = System.Drawing.SystemColors.Window;
+            this.FileList.Columns.Add("", 20);
+            this.FileList.Columns.Add(lines[0], 155);
+            this.FileList.Columns.Add(lines[1], 200);
+            this.FileList.Columns.Add(Vocup.Properties.language.last_practise, 100);
+            this.MainForm2_SizeChanged(this, System.EventArgs.Empty);
+            this.FileList.Items.AddRange(items.ToArray());
+            this.FileList.Enabled = true;
+            this.fileFormat = lines[2];
+            this.currentFilePath = path;
+            this.isLoaded = true;
+            this.isDirty = false;
+            this.pendingText = "";
+            this.VocableGroupBox.Enabled = true;
+            this.LearningGroupBox.Enabled = true;
+            this.SettingsGroupBox.Enabled = true;
+            this.PracticeGroupBox.Visible = true;
+            this.StartMenuItem.Enabled = true;
+            this.CloseMenuItem.Enabled = true;
+            this.AddVocableMenuItem.Enabled = true;
+            this.ViewMenuItem.Enabled = true;
+            this.ToolbarSaveButton.Enabled = false;
+            this.ExportMenuItem.Enabled = false;
+            this.CheckButton.Enabled = false;
+            this.ImportMenuItem.Enabled = false;
+            this.ShowAnswerButton.Enabled = false;
+            this.ExportAllMenuItem.Enabled = false;
+            this.ChooseSynonymButton.Enabled = false;
+            this.SynonymTextBox.Text = "";
+            bool hasVocables = (this.FileList.Items.Count > 0);
+            this.SynonymTextBox.Enabled = hasVocables;
+            this.RemoveButton.Enabled = hasVocables;
+            this.DeleteMenuItem.Enabled = hasVocables;
+            this.EditVocableMenuItem.Enabled = hasVocables;
+            this.EditToolButton.Enabled = hasVocables;
+            this.FilterMenuItem.Enabled = hasVocables;
+            this.SortMenuItem.Enabled = hasVocables;
+            this.Text = (Vocup.Properties.language.name + (" - " + System.IO.Path.GetFileName(path)));
+            this.updateStatus();
+        }
+        
+        /// <summary>
+        ///Write the book to its file; asks for a path with saveAs or when the book has none
+        ///</summary>
+        private bool saveFile(bool saveAs) {
+            if ((saveAs || string.IsNullOrEmpty(this.currentFilePath))) {
+                System.Windows.Forms.SaveFileDialog fileSaveDialog = new System.Windows.Forms.SaveFileDialog();
+                fileSaveDialog.Title = Vocup.Properties.language.save_title;
+                fileSaveDialog.InitialDirectory = ((string)(this.CategoryTree.Nodes[0].Tag));
+                fileSaveDialog.Filter = (Vocup.Properties.language.personal_directory + @" (*.vhf)|*.vhf");
+                fileSaveDialog.DefaultExt = "vhf";
+                if ((fileSaveDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)) {
+                    return false;
+                }
+                this.currentFilePath = fileSaveDialog.FileName;
+            }
+            System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
+            lines.Add(this.FileList.Columns[1].Text);
+            lines.Add(this.FileList.Columns[2].Text);
+            lines.Add(this.fileFormat);
+            for (int i = 0; (i < this.FileList.Items.Count); i = (i + 1)) {
+                System.Windows.Forms.ListViewItem item = this.FileList.Items[i];
+                lines.Add(string.Join("#", item.SubItems[1].Text, item.SubItems[2].Text, item.Tag.ToString(), item.SubItems[3].Text));
+            }
+            System.IO.File.WriteAllLines(this.currentFilePath, lines, System.Text.Encoding.UTF8);
+            this.isDirty = false;
+            this.isLoaded = true;
+            this.ToolbarSaveButton.Enabled = false;
+            this.ExportMenuItem.Enabled = false;
+            this.Text = (Vocup.Properties.language.name + (" - " + System.IO.Path.GetFileName(this.currentFilePath)));
+            this.refreshTree(this.CategoryTree.Nodes[0]);
+            return true;
+        }
+        
+        /// <summary>
+        ///Ask whether to save the changes; returns whether the caller goes on
+        ///</summary>
+        private bool saveDialog() {
+            System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(Vocup.Properties.language.messagebox_save_changes, Vocup.Properties.language.name, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
+            if ((answer == System.Windows.Forms.DialogResult.Yes)) {
+                return this.saveFile(false);
+            }
+            return (answer == System.Windows.Forms.DialogResult.No);
+        }
+        
+        /// <summary>
+        ///Fill a folder's node with its sub-folders and book files
+        ///</summary>
+        private void refreshTree(System.Windows.Forms.TreeNode node) {
+            string directory = ((string)(node.Tag));
+            node.Nodes.Clear();
+            foreach (string subDirectory in System.IO.Directory.GetDirectories(directory)) {
+                System.Windows.Forms.TreeNode folderNode = node.Nodes.Add(subDirectory, System.IO.Path.GetFileName(subDirectory), 0, 0);
+                folderNode.Tag = subDirectory;
+                folderNode.Nodes.Add("");
+            }
+            foreach (string file in System.IO.Directory.GetFiles(directory, "*.vhf")) {
+                node.Nodes.Add(file, System.IO.Path.GetFileNameWithoutExtension(file), 2, 2).Tag = file;
+            }
+        }
+        
+        private void ViewMenuItem_Click(object sender, System.EventArgs e) {
+            if (((this.isDirty == false) 
+                        || this.saveDialog())) {
+                this.ResetView();
+                this.isLoaded = false;
+            }
+        }
+        
+        private void ExportMenuItem_Click(object sender, System.EventArgs e) {
+            this.saveFile(false);
+        }
+        
+        private void ToolbarSaveButton_Click(object sender, System.EventArgs e) {
+            this.saveFile(false);
+        }
+        
+        private void AddVocableMenuItem_Click(object sender, System.EventArgs e) {
+            this.saveFile(true);
+        }
+        
+        private void CategoryTree_BeforeExpand(object sender, System.Windows.Forms.TreeViewCancelEventArgs e) {
+            this.refreshTree(e.Node);
+            e.Node.ImageIndex = 1;
+            e.Node.SelectedImageIndex = 1;
+        }
+        
+        private void CategoryTree_AfterCollapse(object sender, System.Windows.Forms.TreeViewEventArgs e) {
+            e.Node.ImageIndex = 0;
+            e.Node.SelectedImageIndex = 0;
+        }
+        
+        private void CategoryTree_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e) {
+            string path = ((string)(e.Node.Tag));
+            if ((System.IO.File.Exists(path) 
+                        && ((this.isDirty == false) 
+                        || this.saveDialog()))) {
+                this.FileList.BeginUpdate();
+                this.loadFile(path);
+                this.FileList.EndUpdate();
+            }
+        }
+        
+        private void CategoryTree_Enter(object sender, System.EventArgs e) {
+            this.refreshTree(this.CategoryTree.Nodes[0]);
+        }
+        
+        /// <summary>
+        ///Open the book named as the first command-line argument
+        ///</summary>
+        private void MainForm2_Shown(object sender, System.EventArgs e) {
+            string[] args = System.Environment.GetCommandLineArgs();
+            if (((args.Length > 1) 
+                        && System.IO.File.Exists(args[1]))) {
+                this.loadFile(System.IO.Path.GetFullPath(args[1]));
+            }
+        }
+        
+        private void MainForm2_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) {
+            if ((this.isDirty 
+                        && (this.saveDialog() == false))) {
+                e.Cancel = true;
+            }
+        }
         
         // Issue 4: vocables, search, sort
         private void SynonymTextBox_TextChanged(object sender, System.EventArgs e) { }

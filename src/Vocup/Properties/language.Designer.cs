@@ -105,5 +105,20 @@ namespace Vocup.Properties
         {
             get { return ResourceManager.GetString("vocable_file_edit_title", resourceCulture); }
         }
+
+        internal static string messagebox_no_book
+        {
+            get { return ResourceManager.GetString("messagebox_no_book", resourceCulture); }
+        }
+
+        internal static string messagebox_save_changes
+        {
+            get { return ResourceManager.GetString("messagebox_save_changes", resourceCulture); }
+        }
+
+        internal static string save_title
+        {
+            get { return ResourceManager.GetString("save_title", resourceCulture); }
+        }
     }
 }
