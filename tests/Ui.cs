@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -88,6 +89,18 @@ namespace Vocup.Tests
             Click(main, "viewMenu");
         }
 
+        /// Answers the next vocable dialog: fills the given words (null leaves a box as it is) and clicks OK.
+        public static void AnswerVocable(string word, string translation, string synonym = null)
+        {
+            Answer<VocableDialog>(dialog =>
+            {
+                if (word != null) dialog.LeftTextBox.Text = word;
+                if (translation != null) dialog.RightTextBox.Text = translation;
+                if (synonym != null) dialog.SynonymInput.Text = synonym;
+                dialog.OkButton.PerformClick();
+            });
+        }
+
         /// Puts a vocable into the open book as a loaded file holds it.
         public static ListViewItem Vocable(MainForm2 main, string word, string translation, int state = 0, string date = "")
         {
@@ -104,15 +117,26 @@ namespace Vocup.Tests
             return path;
         }
 
+        private static readonly Queue<object> answers = new Queue<object>();
+        private static readonly HashSet<Form> answered = new HashSet<Form>();
+
+        /// Answers are taken in turn, each by the next open form that fits it. A dialog that its
+        /// answer leaves open is cancelled, so that a broken job fails its test instead of hanging it.
         private static void Answer(Func<Form, bool> match, Action<Form> answer)
         {
+            object turn = new object();
+            answers.Enqueue(turn);
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(match);
-                if (form == null || !form.Visible) return;
+                if (answers.Peek() != turn) return;
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !answered.Contains(f) && match(f));
+                if (form == null) return;
                 timer.Dispose();
+                answers.Dequeue();
+                answered.Add(form);
                 answer(form);
+                if (form.Visible && form.DialogResult == DialogResult.None) form.DialogResult = DialogResult.Cancel;
             };
             timer.Start();
         }

@@ -251,7 +251,7 @@ namespace Dialogs {
             vocable.SynonymLabel.Text = (right_text + (@"”" + (Vocup.Properties.language.synonym + @"(")));
             string cachetext = this.FileList.SelectedItems[0].SubItems[1].Text;
             string cachetext2 = this.FileList.SelectedItems[0].SubItems[2].Text;
-            string[] Text = cachetext2.Split('=');
+            string[] Text = cachetext2.Split('<');
             string left = Text[0];
             string right = "";
             if ((Text.Length > 1)) {
@@ -693,15 +693,122 @@ namespace Dialogs {
             }
         }
         
-        // Issue 4: vocables, search, sort
-        private void SynonymTextBox_TextChanged(object sender, System.EventArgs e) { }
-        private void SynonymTextBox_Enter(object sender, System.EventArgs e) { }
-        private void ChooseSynonymButton_Click(object sender, System.EventArgs e) { }
-        private void FileList_ItemSelectionChanged(object sender, System.Windows.Forms.ListViewItemSelectionChangedEventArgs e) { }
-        private void FileList_ColumnWidthChanging(object sender, System.Windows.Forms.ColumnWidthChangingEventArgs e) { }
-        private void FileList_ColumnWidthChanged(object sender, System.Windows.Forms.ColumnWidthChangedEventArgs e) { }
-        private void FileList_ColumnClick(object sender, System.Windows.Forms.ColumnClickEventArgs e) { }
-        private void MainForm2_SizeChanged(object sender, System.EventArgs e) { }
+        /// <summary>
+        ///Edit and delete are possible while a vocable is selected
+        ///</summary>
+        private void FileList_ItemSelectionChanged(object sender, System.Windows.Forms.ListViewItemSelectionChangedEventArgs e) {
+            bool selected = (this.FileList.SelectedItems.Count > 0);
+            this.CheckButton.Enabled = selected;
+            this.ImportMenuItem.Enabled = selected;
+            this.ShowAnswerButton.Enabled = selected;
+            this.ExportAllMenuItem.Enabled = selected;
+        }
+        
+        private void FileList_ColumnWidthChanging(object sender, System.Windows.Forms.ColumnWidthChangingEventArgs e) {
+            if ((e.ColumnIndex == 0)) {
+                e.Cancel = true;
+                e.NewWidth = 20;
+            }
+        }
+        
+        private void FileList_ColumnWidthChanged(object sender, System.Windows.Forms.ColumnWidthChangedEventArgs e) {
+            if (((e.ColumnIndex == 0) 
+                        && (this.FileList.Columns[0].Width != 20))) {
+                this.FileList.Columns[0].Width = 20;
+            }
+        }
+        
+        /// <summary>
+        ///Sort by the clicked column; a second click reverses the order
+        ///</summary>
+        private void FileList_ColumnClick(object sender, System.Windows.Forms.ColumnClickEventArgs e) {
+            VocableComparer previous = (this.FileList.ListViewItemSorter as VocableComparer);
+            bool descending = ((previous != null) 
+                        && ((previous.Column == e.Column) 
+                        && (previous.Descending == false)));
+            this.FileList.ListViewItemSorter = new VocableComparer(e.Column, descending);
+            this.FileList.Sort();
+        }
+        
+        private class VocableComparer : System.Collections.IComparer {
+            
+            public readonly int Column;
+            
+            public readonly bool Descending;
+            
+            public VocableComparer(int column, bool descending) {
+                this.Column = column;
+                this.Descending = descending;
+            }
+            
+            public int Compare(object x, object y) {
+                System.Windows.Forms.ListViewItem left = ((System.Windows.Forms.ListViewItem)(x));
+                System.Windows.Forms.ListViewItem right = ((System.Windows.Forms.ListViewItem)(y));
+                int result;
+                if ((this.Column == 0)) {
+                    result = ((int)(left.Tag)).CompareTo(((int)(right.Tag)));
+                }
+                else {
+                    result = string.Compare(left.SubItems[this.Column].Text, right.SubItems[this.Column].Text, System.StringComparison.CurrentCultureIgnoreCase);
+                }
+                if (this.Descending) {
+                    return (0 - result);
+                }
+                return result;
+            }
+        }
+        
+        /// <summary>
+        ///Columns 1 and 2 share the list's width when the window is maximized
+        ///</summary>
+        private void MainForm2_SizeChanged(object sender, System.EventArgs e) {
+            if ((this.FileList.Columns.Count < 4)) {
+                return;
+            }
+            if ((this.WindowState == System.Windows.Forms.FormWindowState.Maximized)) {
+                int columnWidth = ((((this.FileList.Width - 20) 
+                            - 100) 
+                            - 22) 
+                            / 2);
+                this.FileList.Columns[1].Width = columnWidth;
+                this.FileList.Columns[2].Width = columnWidth;
+            }
+            else {
+                this.FileList.Columns[1].Width = 155;
+                this.FileList.Columns[2].Width = 200;
+            }
+        }
+        
+        private void SynonymTextBox_TextChanged(object sender, System.EventArgs e) {
+            this.ChooseSynonymButton.Enabled = (this.SynonymTextBox.Text != "");
+        }
+        
+        private void SynonymTextBox_Enter(object sender, System.EventArgs e) {
+            this.SynonymTextBox.SelectAll();
+        }
+        
+        /// <summary>
+        ///Select the next vocable after the selected one whose word or translation holds the search text
+        ///</summary>
+        private void ChooseSynonymButton_Click(object sender, System.EventArgs e) {
+            this.pendingText = this.SynonymTextBox.Text;
+            int count = this.FileList.Items.Count;
+            int start = 0;
+            if ((this.FileList.SelectedItems.Count > 0)) {
+                start = (this.FileList.SelectedItems[0].Index + 1);
+            }
+            for (int i = 0; (i < count); i = (i + 1)) {
+                System.Windows.Forms.ListViewItem item = this.FileList.Items[((start + i) % count)];
+                if (((item.SubItems[1].Text.IndexOf(this.pendingText, System.StringComparison.CurrentCultureIgnoreCase) >= 0) 
+                            || (item.SubItems[2].Text.IndexOf(this.pendingText, System.StringComparison.CurrentCultureIgnoreCase) >= 0))) {
+                    item.Selected = true;
+                    item.Focused = true;
+                    item.EnsureVisible();
+                    return;
+                }
+            }
+            System.Windows.Forms.MessageBox.Show(Vocup.Properties.language.messagebox_not_found, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+        }
         
         // Issue 5: practise
         private void DeleteMenuItem_Click(object sender, System.EventArgs e) { }

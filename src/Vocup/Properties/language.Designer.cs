@@ -120,5 +120,25 @@ namespace Vocup.Properties
         {
             get { return ResourceManager.GetString("save_title", resourceCulture); }
         }
+
+        internal static string add
+        {
+            get { return ResourceManager.GetString("add", resourceCulture); }
+        }
+
+        internal static string cancel
+        {
+            get { return ResourceManager.GetString("cancel", resourceCulture); }
+        }
+
+        internal static string reset_state
+        {
+            get { return ResourceManager.GetString("reset_state", resourceCulture); }
+        }
+
+        internal static string messagebox_not_found
+        {
+            get { return ResourceManager.GetString("messagebox_not_found", resourceCulture); }
+        }
     }
 }
