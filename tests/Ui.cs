@@ -40,7 +40,9 @@ namespace Vocup.Tests
             MethodInfo method = owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
             try
             {
-                return method.Invoke(owner, args);
+                object result = method.Invoke(owner, args);
+                Check();
+                return result;
             }
             catch (TargetInvocationException e)
             {
@@ -55,6 +57,7 @@ namespace Vocup.Tests
             if (item is ToolStripItem tool) tool.PerformClick();
             else ((Button)item).PerformClick();
             Application.DoEvents();
+            Check();
         }
 
         /// Runs answer on the next open form of type T (a modal dialog shown later), once.
@@ -109,6 +112,14 @@ namespace Vocup.Tests
             return item;
         }
 
+        /// Opens a book (Deutsch, English, in practice mode "0" or "3") with vocable lines "word#translation#state#date".
+        public static void Open(MainForm2 main, string mode, params string[] vocables)
+        {
+            string path = NewPath("open");
+            File.WriteAllLines(path, new[] { "Deutsch", "English", mode }.Concat(vocables));
+            Call(main, "loadFile", path);
+        }
+
         /// A new book file's path in the vocabulary folder, not there yet.
         public static string NewPath(string name)
         {
@@ -119,6 +130,15 @@ namespace Vocup.Tests
 
         private static readonly Queue<object> answers = new Queue<object>();
         private static readonly HashSet<Form> answered = new HashSet<Form>();
+        private static Exception failure;
+
+        /// Throws what went wrong inside an answer since the last check.
+        private static void Check()
+        {
+            Exception thrown = failure;
+            failure = null;
+            if (thrown != null) throw new InvalidOperationException("An answer failed", thrown);
+        }
 
         /// Answers are taken in turn, each by the next open form that fits it. A dialog that its
         /// answer leaves open is cancelled, so that a broken job fails its test instead of hanging it.
@@ -135,7 +155,14 @@ namespace Vocup.Tests
                 timer.Dispose();
                 answers.Dequeue();
                 answered.Add(form);
-                answer(form);
+                try
+                {
+                    answer(form);
+                }
+                catch (Exception exception)
+                {
+                    failure = failure ?? exception;
+                }
                 if (form.Visible && form.DialogResult == DialogResult.None) form.DialogResult = DialogResult.Cancel;
             };
             timer.Start();

@@ -105,6 +105,7 @@ namespace Dialogs
 		private string fileFormat;
 		private string currentFilePath;
 		private string pendingText;
+		private System.Random random = new System.Random();
 
         protected override void Dispose(bool disposing)
 		{

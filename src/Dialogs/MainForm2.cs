@@ -810,9 +810,146 @@ namespace Dialogs {
             System.Windows.Forms.MessageBox.Show(Vocup.Properties.language.messagebox_not_found, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
         }
         
-        // Issue 5: practise
-        private void DeleteMenuItem_Click(object sender, System.EventArgs e) { }
-        private void RemoveButton_Click(object sender, System.EventArgs e) { }
+        private void DeleteMenuItem_Click(object sender, System.EventArgs e) {
+            this.Practise();
+        }
+        
+        private void RemoveButton_Click(object sender, System.EventArgs e) {
+            this.Practise();
+        }
+        
+        /// <summary>
+        ///Practise: choose the vocables, ask them, keep the results and show the evaluation
+        ///</summary>
+        private void Practise() {
+            int[] counts = new int[4];
+            for (int i = 0; (i < this.FileList.Items.Count); i = (i + 1)) {
+                counts[stateImage(((int)(this.FileList.Items[i].Tag)))] = (counts[stateImage(((int)(this.FileList.Items[i].Tag)))] + 1);
+            }
+            PracticeForm choose = new PracticeForm();
+            choose.UnpracticedCount = counts[0];
+            choose.WrongCount = counts[1];
+            choose.CorrectCount = counts[2];
+            choose.TotalCount = (this.FileList.Items.Count - counts[3]);
+            choose.OptionNotPracticed.Text = string.Format(Vocup.Properties.language.practise_all, choose.TotalCount);
+            choose.OptionLearned.Text = string.Format(Vocup.Properties.language.practise_correct, choose.CorrectCount);
+            choose.OptionMostlyLearned.Text = string.Format(Vocup.Properties.language.practise_wrong, choose.WrongCount);
+            choose.OptionHalfLearned.Text = string.Format(Vocup.Properties.language.practise_unpracticed, choose.UnpracticedCount);
+            choose.OptionDefault.Text = Vocup.Properties.language.order_random;
+            choose.OptionWrongOnly.Text = Vocup.Properties.language.order_wrong_first;
+            choose.OptionAllMixed.Text = Vocup.Properties.language.order_unpracticed_first;
+            choose.PrimaryButton.Text = string.Format(Vocup.Properties.language.practise_count, 20);
+            choose.RepeatButton.Text = string.Format(Vocup.Properties.language.practise_count, 30);
+            choose.ReviewButton.Text = string.Format(Vocup.Properties.language.practise_count, 40);
+            choose.OptionHalfLearned.Checked = true;
+            choose.OptionNotPracticed.Checked = true;
+            choose.ShowDialog();
+            if (string.IsNullOrEmpty(choose.Result)) {
+                return;
+            }
+            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> vocables = this.chooseVocables(choose);
+            if ((vocables.Count == 0)) {
+                return;
+            }
+            string[] questions = new string[vocables.Count];
+            string[] answers = new string[vocables.Count];
+            for (int i = 0; (i < vocables.Count); i = (i + 1)) {
+                if ((this.fileFormat == "3")) {
+                    questions[i] = vocables[i].SubItems[2].Text.Replace("<", ", ");
+                    answers[i] = vocables[i].SubItems[1].Text;
+                }
+                else {
+                    questions[i] = vocables[i].SubItems[1].Text;
+                    answers[i] = vocables[i].SubItems[2].Text;
+                }
+            }
+            QuestionForm practice = new QuestionForm(questions, answers);
+            practice.Icon = System.Drawing.Icon.FromHandle(Vocup.icons.practise.GetHicon());
+            practice.ShowDialog();
+            if ((practice.Answered == 0)) {
+                return;
+            }
+            ProgressForm progress = new ProgressForm();
+            progress.WordTable = new string[practice.Answered, 3];
+            for (int i = 0; (i < practice.Answered); i = (i + 1)) {
+                int state = ((int)(vocables[i].Tag));
+                if ((practice.Results[i] == false)) {
+                    state = 1;
+                }
+                else if ((state < 2)) {
+                    state = 2;
+                }
+                else {
+                    state = (state + 1);
+                }
+                vocables[i].Tag = state;
+                vocables[i].ImageIndex = stateImage(state);
+                vocables[i].SubItems[3].Text = System.DateTime.Today.ToString("yyyy-MM-dd");
+                progress.WordTable[i, 0] = vocables[i].SubItems[1].Text;
+                progress.WordTable[i, 1] = vocables[i].SubItems[2].Text;
+                if ((practice.Results[i] == false)) {
+                    progress.WordTable[i, 2] = "0";
+                }
+                else if ((state > Vocup.Properties.Settings.Default.max)) {
+                    progress.WordTable[i, 2] = "3";
+                }
+                else {
+                    progress.WordTable[i, 2] = "1";
+                }
+            }
+            this.resetBtnChanged();
+            this.updateStatus();
+            progress.ShowDialog();
+        }
+        
+        /// <summary>
+        ///The vocables that the practice options pick, in their order, as many as chosen
+        ///</summary>
+        private System.Collections.Generic.List<System.Windows.Forms.ListViewItem> chooseVocables(PracticeForm choose) {
+            int max = Vocup.Properties.Settings.Default.max;
+            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> picked = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
+            for (int i = 0; (i < this.FileList.Items.Count); i = (i + 1)) {
+                int state = ((int)(this.FileList.Items[i].Tag));
+                bool take;
+                if (choose.OptionLearned.Checked) {
+                    take = ((state >= 2) 
+                                && (state <= max));
+                }
+                else if (choose.OptionMostlyLearned.Checked) {
+                    take = (state == 1);
+                }
+                else if (choose.OptionHalfLearned.Checked) {
+                    take = (state == 0);
+                }
+                else {
+                    take = ((state <= max) 
+                                && (choose.OptionDefault.Checked 
+                                || (state < 2)));
+                }
+                if (take) {
+                    picked.Insert(this.random.Next((picked.Count + 1)), this.FileList.Items[i]);
+                }
+            }
+            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> ordered = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
+            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> rest = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
+            foreach (System.Windows.Forms.ListViewItem item in picked) {
+                if (((choose.OptionWrongOnly.Checked 
+                            && ((int)(item.Tag) == 1)) 
+                            || (choose.OptionAllMixed.Checked 
+                            && ((int)(item.Tag) == 0)))) {
+                    ordered.Add(item);
+                }
+                else {
+                    rest.Add(item);
+                }
+            }
+            ordered.AddRange(rest);
+            int number = int.Parse(choose.Result);
+            if ((ordered.Count > number)) {
+                ordered.RemoveRange(number, (ordered.Count - number));
+            }
+            return ordered;
+        }
         
         // Issue 6: print
         private void EditVocableMenuItem_Click(object sender, System.EventArgs e) { }

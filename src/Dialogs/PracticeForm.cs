@@ -17,22 +17,22 @@ namespace Dialogs
 		public int TotalCount;
 		private void PrimaryButton_Click(object sender, EventArgs e)
         {
-            Result = "";
+            Result = "20";
             this.Close();
         } 
         private void RepeatButton_Click(object sender, EventArgs e)
         {
-            Result = "";
+            Result = "30";
             this.Close();
         }
             private void ReviewButton_Click(object sender, EventArgs e)
         {
-            Result = "";
+            Result = "40";
             this.Close();
         }
         private void SkipButton_Click(object sender, EventArgs e)
         {
-            Result = "";
+            Result = this.CountSelector.Value.ToString();
             this.Close();
         }
         private void CancelButton_Click(object sender, EventArgs e)

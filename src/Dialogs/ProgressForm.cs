@@ -78,9 +78,34 @@ namespace Dialogs
             }
         }
 
-        // Issue 5: fills the list and the boxes
         private void ProgressForm_Load(object sender, EventArgs e)
         {
+            WordList.Columns.Add("", 20);
+            WordList.Columns.Add(Vocup.Properties.language.word, 135);
+            WordList.Columns.Add(Vocup.Properties.language.translation, 135);
+            int total = WordTable.GetLength(0);
+            int right = 0;
+            int finished = 0;
+            for (int i = 0; i < total; i++)
+            {
+                ListViewItem item = new ListViewItem(new string[] { "", WordTable[i, 0], WordTable[i, 1] });
+                item.ImageIndex = int.Parse(WordTable[i, 2]);
+                WordList.Items.Add(item);
+                if (item.ImageIndex != 0)
+                {
+                    right++;
+                }
+                if (item.ImageIndex == 3)
+                {
+                    finished++;
+                }
+            }
+            TotalCountBox.Text = total.ToString();
+            CorrectCountBox.Text = right.ToString();
+            WrongCountBox.Text = (total - right).ToString();
+            DoneCountBox.Text = finished.ToString();
+            ScoreBox.Text = (right * 100 / total) + " %";
+            DateBox.Text = DateTime.Today.ToString("yyyy-MM-dd");
         }
 
         private void CloseButton_Click(object sender, EventArgs e)

@@ -140,5 +140,80 @@ namespace Vocup.Properties
         {
             get { return ResourceManager.GetString("messagebox_not_found", resourceCulture); }
         }
+
+        internal static string practise_title
+        {
+            get { return ResourceManager.GetString("practise_title", resourceCulture); }
+        }
+
+        internal static string check
+        {
+            get { return ResourceManager.GetString("check", resourceCulture); }
+        }
+
+        internal static string next
+        {
+            get { return ResourceManager.GetString("next", resourceCulture); }
+        }
+
+        internal static string answer_right
+        {
+            get { return ResourceManager.GetString("answer_right", resourceCulture); }
+        }
+
+        internal static string answer_wrong
+        {
+            get { return ResourceManager.GetString("answer_wrong", resourceCulture); }
+        }
+
+        internal static string practise_all
+        {
+            get { return ResourceManager.GetString("practise_all", resourceCulture); }
+        }
+
+        internal static string practise_correct
+        {
+            get { return ResourceManager.GetString("practise_correct", resourceCulture); }
+        }
+
+        internal static string practise_wrong
+        {
+            get { return ResourceManager.GetString("practise_wrong", resourceCulture); }
+        }
+
+        internal static string practise_unpracticed
+        {
+            get { return ResourceManager.GetString("practise_unpracticed", resourceCulture); }
+        }
+
+        internal static string order_random
+        {
+            get { return ResourceManager.GetString("order_random", resourceCulture); }
+        }
+
+        internal static string order_wrong_first
+        {
+            get { return ResourceManager.GetString("order_wrong_first", resourceCulture); }
+        }
+
+        internal static string order_unpracticed_first
+        {
+            get { return ResourceManager.GetString("order_unpracticed_first", resourceCulture); }
+        }
+
+        internal static string practise_count
+        {
+            get { return ResourceManager.GetString("practise_count", resourceCulture); }
+        }
+
+        internal static string word
+        {
+            get { return ResourceManager.GetString("word", resourceCulture); }
+        }
+
+        internal static string translation
+        {
+            get { return ResourceManager.GetString("translation", resourceCulture); }
+        }
     }
 }
