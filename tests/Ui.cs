@@ -66,15 +66,22 @@ namespace Vocup.Tests
             Answer(form => form is T, form => answer((T)form));
         }
 
+        /// Closes the next dialog of the named type with result: "MessageBoxForm" for a message box,
+        /// "DialogForm" for a common dialog such as the print dialog.
+        public static void AnswerDialog(string typeName, DialogResult result, Action<Form> look = null)
+        {
+            Answer(form => form.GetType().Name == typeName, form =>
+            {
+                look?.Invoke(form);
+                form.DialogResult = result;
+            });
+        }
+
         /// Answers the next message box with result; returns a getter of its text.
         public static Func<string> AnswerMessage(DialogResult result = DialogResult.OK)
         {
             string text = null;
-            Answer(form => form.GetType().Name == "MessageBoxForm", form =>
-            {
-                text = Get<string>(form, "msgbox_text");
-                form.DialogResult = result;
-            });
+            AnswerDialog("MessageBoxForm", result, form => text = Get<string>(form, "msgbox_text"));
             return () => text;
         }
 

@@ -106,6 +106,7 @@ namespace Dialogs
 		private string currentFilePath;
 		private string pendingText;
 		private System.Random random = new System.Random();
+		private SelectionForm printSelection;
 
         protected override void Dispose(bool disposing)
 		{

@@ -951,13 +951,117 @@ namespace Dialogs {
             return ordered;
         }
         
-        // Issue 6: print
-        private void EditVocableMenuItem_Click(object sender, System.EventArgs e) { }
-        private void EditToolButton_Click(object sender, System.EventArgs e) { }
-        private void printDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e) { }
-        private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) { }
-        private void printPreviewDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e) { }
-        private void printPreviewDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) { }
+        private void EditVocableMenuItem_Click(object sender, System.EventArgs e) {
+            this.Print();
+        }
+        
+        private void EditToolButton_Click(object sender, System.EventArgs e) {
+            this.Print();
+        }
+        
+        /// <summary>
+        ///Print the chosen vocables as a list or as cards
+        ///</summary>
+        private void Print() {
+            SelectionForm selection = new SelectionForm();
+            selection.Icon = System.Drawing.Icon.FromHandle(Vocup.icons.print.GetHicon());
+            selection.ItemValues = new int[this.FileList.Items.Count];
+            for (int i = 0; (i < this.FileList.Items.Count); i = (i + 1)) {
+                selection.ItemList.Items.Add((this.FileList.Items[i].SubItems[1].Text + (" - " + this.FileList.Items[i].SubItems[2].Text)), true);
+                selection.ItemValues[i] = ((int)(this.FileList.Items[i].Tag));
+            }
+            if ((selection.ShowDialog() != System.Windows.Forms.DialogResult.OK)) {
+                return;
+            }
+            this.printSelection = selection;
+            System.Windows.Forms.PrintDialog printDialog = new System.Windows.Forms.PrintDialog();
+            if (selection.primaryModeRadio.Checked) {
+                printDialog.Document = this.printDocument;
+            }
+            else {
+                printDialog.Document = this.printPreviewDocument;
+            }
+            if ((printDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)) {
+                printDialog.Document.Print();
+            }
+        }
+        
+        private void printDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
+            this.pageIndex = 0;
+            this.selectedIndices = new int[this.printSelection.ItemList.CheckedIndices.Count];
+            this.printSelection.ItemList.CheckedIndices.CopyTo(this.selectedIndices, 0);
+        }
+        
+        /// <summary>
+        ///Draw the page in points, which text and lines share on every printer; returns the margins in points
+        ///</summary>
+        private static System.Drawing.RectangleF pointBounds(System.Drawing.Printing.PrintPageEventArgs e) {
+            e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
+            return new System.Drawing.RectangleF((e.MarginBounds.Left * 0.72F), (e.MarginBounds.Top * 0.72F), (e.MarginBounds.Width * 0.72F), (e.MarginBounds.Height * 0.72F));
+        }
+        
+        /// <summary>
+        ///A page of the list: the language names, then a vocable a line in two columns
+        ///</summary>
+        private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) {
+            System.Drawing.RectangleF bounds = pointBounds(e);
+            float half = (bounds.Width / 2);
+            using (System.Drawing.Font font = new System.Drawing.Font(this.Font.FontFamily, 11F)) {
+                using (System.Drawing.Font headerFont = new System.Drawing.Font(this.Font.FontFamily, 11F, System.Drawing.FontStyle.Bold)) {
+                    float lineHeight = (font.GetHeight(e.Graphics) + 4);
+                    e.Graphics.DrawString(this.FileList.Columns[1].Text, headerFont, System.Drawing.Brushes.Black, bounds.Left, bounds.Top);
+                    e.Graphics.DrawString(this.FileList.Columns[2].Text, headerFont, System.Drawing.Brushes.Black, (bounds.Left + half), bounds.Top);
+                    float y = (bounds.Top + (lineHeight * 1.5F));
+                    e.Graphics.DrawLine(System.Drawing.Pens.Black, bounds.Left, (y - 4), bounds.Right, (y - 4));
+                    for (; ((this.pageIndex < this.selectedIndices.Length) 
+                                && ((y + lineHeight) <= bounds.Bottom)); this.pageIndex = (this.pageIndex + 1)) {
+                        System.Windows.Forms.ListViewItem item = this.FileList.Items[this.selectedIndices[this.pageIndex]];
+                        e.Graphics.DrawString(item.SubItems[1].Text, font, System.Drawing.Brushes.Black, bounds.Left, y);
+                        e.Graphics.DrawString(item.SubItems[2].Text, font, System.Drawing.Brushes.Black, (bounds.Left + half), y);
+                        y = (y + lineHeight);
+                    }
+                }
+            }
+            e.HasMorePages = (this.pageIndex < this.selectedIndices.Length);
+        }
+        
+        private void printPreviewDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
+            this.printDocument_BeginPrint(sender, e);
+        }
+        
+        /// <summary>
+        ///A page of cards: a box each, two in a row, with word and translation on its two halves
+        ///</summary>
+        private void printPreviewDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) {
+            System.Drawing.RectangleF bounds = pointBounds(e);
+            float width = (bounds.Width / 2);
+            float height = 43F;
+            int left = 1;
+            int right = 2;
+            if (this.printSelection.secondOptionRadio.Checked) {
+                left = 2;
+                right = 1;
+            }
+            System.Drawing.StringFormat centered = new System.Drawing.StringFormat();
+            centered.Alignment = System.Drawing.StringAlignment.Center;
+            centered.LineAlignment = System.Drawing.StringAlignment.Center;
+            using (System.Drawing.Font font = new System.Drawing.Font(this.Font.FontFamily, 11F)) {
+                for (float y = bounds.Top; ((this.pageIndex < this.selectedIndices.Length) 
+                            && ((y + height) <= bounds.Bottom)); y = (y + height)) {
+                    for (int column = 0; ((column < 2) 
+                                && (this.pageIndex < this.selectedIndices.Length)); column = (column + 1)) {
+                        System.Windows.Forms.ListViewItem item = this.FileList.Items[this.selectedIndices[this.pageIndex]];
+                        float x = (bounds.Left + (column * width));
+                        e.Graphics.DrawRectangle(System.Drawing.Pens.Black, x, y, width, height);
+                        e.Graphics.DrawLine(System.Drawing.Pens.Gray, (x + (width / 2)), y, (x + (width / 2)), (y + height));
+                        e.Graphics.DrawString(item.SubItems[left].Text, font, System.Drawing.Brushes.Black, new System.Drawing.RectangleF(x, y, (width / 2), height), centered);
+                        e.Graphics.DrawString(item.SubItems[right].Text, font, System.Drawing.Brushes.Black, new System.Drawing.RectangleF((x + (width / 2)), y, (width / 2), height), centered);
+                        this.pageIndex = (this.pageIndex + 1);
+                    }
+                }
+            }
+            e.HasMorePages = (this.pageIndex < this.selectedIndices.Length);
+        }
         
         // Issue 7: CSV, merge, backup
         private void bookmarksMenu_Click(object sender, System.EventArgs e) { }
