@@ -25,14 +25,23 @@ namespace Vocup.Tests
             return main;
         }
 
+        private static FieldInfo Field(object owner, string name)
+        {
+            for (Type type = owner.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null) return field;
+            }
+        }
+
         public static T Get<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            return (T)Field(owner, name).GetValue(owner);
         }
 
         public static void Set(object owner, string name, object value)
         {
-            owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(owner, value);
+            Field(owner, name).SetValue(owner, value);
         }
 
         public static object Call(object owner, string name, params object[] args)
@@ -74,6 +83,17 @@ namespace Vocup.Tests
             {
                 look?.Invoke(form);
                 form.DialogResult = result;
+            });
+        }
+
+        /// Answers the next file dialog as a user does: the paths in its name box, then Open or Save.
+        public static void AnswerFile(params string[] paths)
+        {
+            Answer(form => form.GetType().Name == "DialogForm", form =>
+            {
+                object dialog = Get<object>(form, "owner");
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = paths.Length == 1 ? paths[0] : string.Join(" ", paths.Select(p => "\"" + p + "\""));
+                Get<Button>(dialog, "openSaveButton").PerformClick();
             });
         }
 
@@ -153,15 +173,22 @@ namespace Vocup.Tests
         {
             object turn = new object();
             answers.Enqueue(turn);
+            Form answeredForm = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
+                if (answeredForm != null)
+                {
+                    // ticks on until the dialog is gone: a closed modal loop notices it only on a message
+                    if (!answeredForm.Visible) timer.Dispose();
+                    return;
+                }
                 if (answers.Peek() != turn) return;
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !answered.Contains(f) && match(f));
                 if (form == null) return;
-                timer.Dispose();
                 answers.Dequeue();
                 answered.Add(form);
+                answeredForm = form;
                 try
                 {
                     answer(form);

@@ -497,6 +497,20 @@ namespace Dialogs {
             }
             catch (System.Exception) {
             }
+            if (this.showBook(lines)) {
+                this.currentFilePath = path;
+                this.isLoaded = true;
+                this.isDirty = false;
+                this.ToolbarSaveButton.Enabled = false;
+                this.ExportMenuItem.Enabled = false;
+                this.Text = (Vocup.Properties.language.name + (" - " + System.IO.Path.GetFileName(path)));
+            }
+        }
+        
+        /// <summary>
+        ///Show a book given as the lines of its file; a book that isn't one is refused with a message
+        ///</summary>
+        private bool showBook(string[] lines) {
             bool isBook = ((lines != null) 
                         && ((lines.Length >= 3) 
                         && ((lines[0] != "") 
@@ -523,7 +537,7 @@ namespace Dialogs {
             }
             if ((isBook == false)) {
                 System.Windows.Forms.MessageBox.Show(Vocup.Properties.language.messagebox_no_book, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
-                return;
+                return false;
             }
             this.FileList.Clear();
             this.FileList.Columns.Clear();
@@ -537,9 +551,6 @@ namespace Dialogs {
             this.FileList.Items.AddRange(items.ToArray());
             this.FileList.Enabled = true;
             this.fileFormat = lines[2];
-            this.currentFilePath = path;
-            this.isLoaded = true;
-            this.isDirty = false;
             this.pendingText = "";
             this.VocableGroupBox.Enabled = true;
             this.LearningGroupBox.Enabled = true;
@@ -549,8 +560,6 @@ namespace Dialogs {
             this.CloseMenuItem.Enabled = true;
             this.AddVocableMenuItem.Enabled = true;
             this.ViewMenuItem.Enabled = true;
-            this.ToolbarSaveButton.Enabled = false;
-            this.ExportMenuItem.Enabled = false;
             this.CheckButton.Enabled = false;
             this.ImportMenuItem.Enabled = false;
             this.ShowAnswerButton.Enabled = false;
@@ -565,8 +574,8 @@ namespace Dialogs {
             this.EditToolButton.Enabled = hasVocables;
             this.FilterMenuItem.Enabled = hasVocables;
             this.SortMenuItem.Enabled = hasVocables;
-            this.Text = (Vocup.Properties.language.name + (" - " + System.IO.Path.GetFileName(path)));
             this.updateStatus();
+            return true;
         }
         
         /// <summary>
@@ -1063,12 +1072,133 @@ namespace Dialogs {
             e.HasMorePages = (this.pageIndex < this.selectedIndices.Length);
         }
         
-        // Issue 7: CSV, merge, backup
-        private void bookmarksMenu_Click(object sender, System.EventArgs e) { }
-        private void SortMenuItem_Click(object sender, System.EventArgs e) { }
-        private void recentMenu_Click(object sender, System.EventArgs e) { }
-        private void zoomMenu_Click(object sender, System.EventArgs e) { }
-        private void fullScreenMenu_Click(object sender, System.EventArgs e) { }
+        /// <summary>
+        ///Export the book as CSV: the language names, then word;translation a line
+        ///</summary>
+        private void SortMenuItem_Click(object sender, System.EventArgs e) {
+            System.Windows.Forms.SaveFileDialog exportDialog = new System.Windows.Forms.SaveFileDialog();
+            exportDialog.Filter = Vocup.Properties.language.csv_filter;
+            exportDialog.DefaultExt = "csv";
+            if ((exportDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)) {
+                return;
+            }
+            System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
+            lines.Add((this.FileList.Columns[1].Text + (";" + this.FileList.Columns[2].Text)));
+            for (int i = 0; (i < this.FileList.Items.Count); i = (i + 1)) {
+                lines.Add((this.FileList.Items[i].SubItems[1].Text + (";" + this.FileList.Items[i].SubItems[2].Text)));
+            }
+            System.IO.File.WriteAllLines(exportDialog.FileName, lines, System.Text.Encoding.UTF8);
+        }
+        
+        /// <summary>
+        ///Import a CSV file as a new, unsaved book; lines without two valid words are skipped
+        ///</summary>
+        private void bookmarksMenu_Click(object sender, System.EventArgs e) {
+            System.Windows.Forms.OpenFileDialog importDialog = new System.Windows.Forms.OpenFileDialog();
+            importDialog.Filter = Vocup.Properties.language.csv_filter;
+            if (((importDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK) 
+                        || (this.isDirty 
+                        && (this.saveDialog() == false)))) {
+                return;
+            }
+            string[] csv = System.IO.File.ReadAllLines(importDialog.FileName, System.Text.Encoding.UTF8);
+            System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
+            if ((csv.Length > 0)) {
+                lines.AddRange(csv[0].Split(';'));
+                lines.Add("0");
+            }
+            for (int i = 1; (i < csv.Length); i = (i + 1)) {
+                string[] words = csv[i].Split(';');
+                if (((words.Length == 2) 
+                            && (isWord(words[0]) 
+                            && System.Array.TrueForAll(words[1].Split('<'), isWord)))) {
+                    lines.Add((words[0] + ("#" + (words[1] + "#0#"))));
+                }
+            }
+            this.showNewBook(lines.ToArray());
+        }
+        
+        /// <summary>
+        ///A word is not empty and holds none of the separators #, &lt; and ;
+        ///</summary>
+        private static bool isWord(string text) {
+            return ((text != "") 
+                        && (text.IndexOfAny(new char[] {
+                                    '#',
+                                    '<',
+                                    ';'}) < 0));
+        }
+        
+        /// <summary>
+        ///Show a book that has no file yet
+        ///</summary>
+        private void showNewBook(string[] lines) {
+            this.FileList.BeginUpdate();
+            if (this.showBook(lines)) {
+                this.currentFilePath = "";
+                this.isLoaded = false;
+                this.Text = Vocup.Properties.language.name;
+                this.resetBtnChanged();
+            }
+            this.FileList.EndUpdate();
+        }
+        
+        /// <summary>
+        ///Merge books into a new, unsaved book with the first one's languages and mode; a duplicate is kept once
+        ///</summary>
+        private void recentMenu_Click(object sender, System.EventArgs e) {
+            System.Windows.Forms.OpenFileDialog mergeDialog = new System.Windows.Forms.OpenFileDialog();
+            mergeDialog.Filter = (Vocup.Properties.language.personal_directory + @" (*.vhf)|*.vhf");
+            mergeDialog.InitialDirectory = ((string)(this.CategoryTree.Nodes[0].Tag));
+            mergeDialog.Multiselect = true;
+            if (((mergeDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK) 
+                        || (this.isDirty 
+                        && (this.saveDialog() == false)))) {
+                return;
+            }
+            System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
+            System.Collections.Generic.HashSet<string> vocables = new System.Collections.Generic.HashSet<string>();
+            foreach (string file in mergeDialog.FileNames) {
+                string[] book = System.IO.File.ReadAllLines(file, System.Text.Encoding.UTF8);
+                for (int i = 0; (i < book.Length); i = (i + 1)) {
+                    string[] fields = book[i].Split('#');
+                    if ((i < 3)) {
+                        if ((lines.Count < 3)) {
+                            lines.Add(book[i]);
+                        }
+                    }
+                    else if (((fields.Length < 2) 
+                                || vocables.Add((fields[0] + ("#" + fields[1]))))) {
+                        lines.Add(book[i]);
+                    }
+                }
+            }
+            this.showNewBook(lines.ToArray());
+        }
+        
+        /// <summary>
+        ///Back up every book file of the vocabulary folder and its sub-folders into a zip file
+        ///</summary>
+        private void zoomMenu_Click(object sender, System.EventArgs e) {
+            System.Windows.Forms.SaveFileDialog backupDialog = new System.Windows.Forms.SaveFileDialog();
+            backupDialog.Filter = Vocup.Properties.language.backup_filter;
+            backupDialog.DefaultExt = "zip";
+            if ((backupDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)) {
+                new ICSharpCode.SharpZipLib.Zip.FastZip().CreateZip(backupDialog.FileName, ((string)(this.CategoryTree.Nodes[0].Tag)), true, @"\.vhf$");
+            }
+        }
+        
+        /// <summary>
+        ///Unpack a backup into the vocabulary folder
+        ///</summary>
+        private void fullScreenMenu_Click(object sender, System.EventArgs e) {
+            System.Windows.Forms.OpenFileDialog restoreDialog = new System.Windows.Forms.OpenFileDialog();
+            restoreDialog.Filter = Vocup.Properties.language.backup_filter;
+            if ((restoreDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)) {
+                new ICSharpCode.SharpZipLib.Zip.FastZip().ExtractZip(restoreDialog.FileName, ((string)(this.CategoryTree.Nodes[0].Tag)), null);
+                this.refreshTree(this.CategoryTree.Nodes[0]);
+            }
+        }
         
         // Issue 8: special characters, options, about, help, donate, update, e-mail
         private void aboutMenu_Click(object sender, System.EventArgs e) { }

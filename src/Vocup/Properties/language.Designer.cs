@@ -215,5 +215,15 @@ namespace Vocup.Properties
         {
             get { return ResourceManager.GetString("translation", resourceCulture); }
         }
+
+        internal static string csv_filter
+        {
+            get { return ResourceManager.GetString("csv_filter", resourceCulture); }
+        }
+
+        internal static string backup_filter
+        {
+            get { return ResourceManager.GetString("backup_filter", resourceCulture); }
+        }
     }
 }
