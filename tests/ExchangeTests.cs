@@ -17,6 +17,7 @@ namespace Vocup.Tests
         public void ExportThenImportGivesTheSameVocablesAndSkipsBadLines()
         {
             string csv = Path.Combine(Path.GetTempPath(), "vocup-export.csv");
+            File.Delete(csv);
             using (MainForm2 main = Ui.Start())
             {
                 Ui.Open(main, "3", "Haus#house<home#2#2026-01-02", "Baum#tree#0#");

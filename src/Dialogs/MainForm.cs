@@ -75,12 +75,12 @@ namespace Dialogs
 
 		private void SourceTextBox_Enter(object sender, EventArgs e)
 		{
-			this.activeTextBox = "";
+			this.activeTextBox = "SourceTextBox";
 		}
 
 		private void TargetTextBox_Enter(object sender, EventArgs e)
 		{
-			this.activeTextBox = "";
+			this.activeTextBox = "TargetTextBox";
 		}
 
 		private void InsertButton_Click(object sender, EventArgs e)
@@ -95,13 +95,13 @@ namespace Dialogs
 			}
 			if (result == DialogResult.OK)
 			{
-				if (current == "")
+				if (current == "SourceTextBox")
 				{
 					this.SourceTextBox.Focus();
 					this.SourceTextBox.Text = this.SourceTextBox.Text + Clipboard.GetText();
 					this.SourceTextBox.SelectionStart = this.SourceTextBox.TextLength;
 				}
-				else if (current == "")
+				else if (current == "TargetTextBox")
 				{
 					this.TargetTextBox.Focus();
 					this.TargetTextBox.Text = this.TargetTextBox.Text + Clipboard.GetText();
@@ -110,11 +110,11 @@ namespace Dialogs
 			}
 			else
 			{
-				if (current == "")
+				if (current == "SourceTextBox")
 				{
 					this.SourceTextBox.Focus();
 				}
-				else if (current == "")
+				else if (current == "TargetTextBox")
 				{
 					this.TargetTextBox.Focus();
 				}

@@ -1200,14 +1200,98 @@ namespace Dialogs {
             }
         }
         
-        // Issue 8: special characters, options, about, help, donate, update, e-mail
-        private void aboutMenu_Click(object sender, System.EventArgs e) { }
-        private void moveMenu_Click(object sender, System.EventArgs e) { }
-        private void optionsMenu_Click(object sender, System.EventArgs e) { }
-        private void previewToolButton_Click(object sender, System.EventArgs e) { }
-        private void invertSelectionMenu_Click(object sender, System.EventArgs e) { }
-        private void settingsMenu_Click(object sender, System.EventArgs e) { }
-        private void exitMenu_Click(object sender, System.EventArgs e) { }
-        private void FilterMenuItem_Click(object sender, System.EventArgs e) { }
+        private void aboutMenu_Click(object sender, System.EventArgs e) {
+            c characters = new c();
+            characters.ShowDialog();
+        }
+        
+        /// <summary>
+        ///Options: grid lines and the right answers until a vocable is finished, saved at once
+        ///</summary>
+        private void moveMenu_Click(object sender, System.EventArgs e) {
+            OptionsForm options = new OptionsForm();
+            options.Icon = System.Drawing.Icon.FromHandle(Vocup.icons.settings.GetHicon());
+            options.GridLinesCheckBox.Checked = Vocup.Properties.Settings.Default.GridLines;
+            options.MaxSelector.Value = Vocup.Properties.Settings.Default.max;
+            if ((options.ShowDialog() == System.Windows.Forms.DialogResult.OK)) {
+                Vocup.Properties.Settings.Default.GridLines = options.GridLinesCheckBox.Checked;
+                Vocup.Properties.Settings.Default.max = ((int)(options.MaxSelector.Value));
+                Vocup.Properties.Settings.Default.Save();
+                this.FileList.GridLines = Vocup.Properties.Settings.Default.GridLines;
+                for (int i = 0; (i < this.FileList.Items.Count); i = (i + 1)) {
+                    this.FileList.Items[i].ImageIndex = stateImage(((int)(this.FileList.Items[i].Tag)));
+                }
+                this.updateStatus();
+            }
+        }
+        
+        private void optionsMenu_Click(object sender, System.EventArgs e) {
+            this.ShowAbout();
+        }
+        
+        private void previewToolButton_Click(object sender, System.EventArgs e) {
+            this.ShowAbout();
+        }
+        
+        /// <summary>
+        ///The program's name and version
+        ///</summary>
+        private void ShowAbout() {
+            System.Windows.Forms.MessageBox.Show((Vocup.Properties.language.name + (" " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(3))), Vocup.Properties.language.about, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+        }
+        
+        private void invertSelectionMenu_Click(object sender, System.EventArgs e) {
+            openAddress((Vocup.Properties.Settings.Default.WebsiteUrl + "help.html"));
+        }
+        
+        private void settingsMenu_Click(object sender, System.EventArgs e) {
+            openAddress((Vocup.Properties.Settings.Default.WebsiteUrl + "donate.html"));
+        }
+        
+        /// <summary>
+        ///Hand a web or mail address to the system (xdg-open where the runtime's shell can't)
+        ///</summary>
+        private static void openAddress(string address) {
+            if ((System.Environment.OSVersion.Platform == System.PlatformID.Unix)) {
+                System.Diagnostics.ProcessStartInfo xdgOpen = new System.Diagnostics.ProcessStartInfo("xdg-open", ("\"" + (address + "\"")));
+                xdgOpen.UseShellExecute = false;
+                System.Diagnostics.Process.Start(xdgOpen);
+            }
+            else {
+                System.Diagnostics.Process.Start(address);
+            }
+        }
+        
+        /// <summary>
+        ///Read the newest version number from the website and say whether it is newer than this one
+        ///</summary>
+        private void exitMenu_Click(object sender, System.EventArgs e) {
+            System.Version current = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
+            string message;
+            try {
+                System.Version newest = K_Updater.Updater.GetNewestVersion((Vocup.Properties.Settings.Default.WebsiteUrl + "version.txt"));
+                if ((newest > new System.Version(current.Major, current.Minor, current.Build))) {
+                    message = string.Format(Vocup.Properties.language.update_available, newest);
+                }
+                else {
+                    message = Vocup.Properties.language.update_none;
+                }
+            }
+            catch (System.Exception) {
+                message = Vocup.Properties.language.update_failed;
+            }
+            System.Windows.Forms.MessageBox.Show(message, Vocup.Properties.language.name, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+        }
+        
+        /// <summary>
+        ///Send the vocables by e-mail: the language names as the subject, a vocable a line as the body
+        ///</summary>
+        private void FilterMenuItem_Click(object sender, System.EventArgs e) {
+            System.Text.StringBuilder body = new System.Text.StringBuilder();
+            for (int i = 0; (i < this.FileList.Items.Count); i = (i + 1)) {
+                body.Append((this.FileList.Items[i].SubItems[1].Text + (" - " + (this.FileList.Items[i].SubItems[2].Text + "\r\n"))));
+            }
+            openAddress(("mailto:?subject=" + (System.Uri.EscapeDataString((this.FileList.Columns[1].Text + (" - " + this.FileList.Columns[2].Text))) + ("&body=" + System.Uri.EscapeDataString(body.ToString())))));
+        }
     }
 }

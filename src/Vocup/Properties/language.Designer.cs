@@ -225,5 +225,45 @@ namespace Vocup.Properties
         {
             get { return ResourceManager.GetString("backup_filter", resourceCulture); }
         }
+
+        internal static string special_characters
+        {
+            get { return ResourceManager.GetString("special_characters", resourceCulture); }
+        }
+
+        internal static string options_title
+        {
+            get { return ResourceManager.GetString("options_title", resourceCulture); }
+        }
+
+        internal static string grid_lines
+        {
+            get { return ResourceManager.GetString("grid_lines", resourceCulture); }
+        }
+
+        internal static string max_label
+        {
+            get { return ResourceManager.GetString("max_label", resourceCulture); }
+        }
+
+        internal static string about
+        {
+            get { return ResourceManager.GetString("about", resourceCulture); }
+        }
+
+        internal static string update_available
+        {
+            get { return ResourceManager.GetString("update_available", resourceCulture); }
+        }
+
+        internal static string update_none
+        {
+            get { return ResourceManager.GetString("update_none", resourceCulture); }
+        }
+
+        internal static string update_failed
+        {
+            get { return ResourceManager.GetString("update_failed", resourceCulture); }
+        }
     }
 }
