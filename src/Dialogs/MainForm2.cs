@@ -407,13 +407,21 @@ namespace Dialogs {
         }
         
         /// <summary>
-        ///Count the vocables per practice state
+        ///The vocables per practice picture: not practised, wrong, correct, finished
         ///</summary>
-        private void updateStatus() {
+        private int[] countStates() {
             int[] counts = new int[4];
             for (int i = 0; (i < this.FileList.Items.Count); i = (i + 1)) {
                 counts[stateImage(((int)(this.FileList.Items[i].Tag)))] = (counts[stateImage(((int)(this.FileList.Items[i].Tag)))] + 1);
             }
+            return counts;
+        }
+        
+        /// <summary>
+        ///Show the vocables per practice state
+        ///</summary>
+        private void updateStatus() {
+            int[] counts = this.countStates();
             this.CountLabel.Text = this.FileList.Items.Count.ToString();
             this.SizeLabel.Text = counts[0].ToString();
             this.DateLabel.Text = counts[1].ToString();
@@ -831,10 +839,7 @@ namespace Dialogs {
         ///Practise: choose the vocables, ask them, keep the results and show the evaluation
         ///</summary>
         private void Practise() {
-            int[] counts = new int[4];
-            for (int i = 0; (i < this.FileList.Items.Count); i = (i + 1)) {
-                counts[stateImage(((int)(this.FileList.Items[i].Tag)))] = (counts[stateImage(((int)(this.FileList.Items[i].Tag)))] + 1);
-            }
+            int[] counts = this.countStates();
             PracticeForm choose = new PracticeForm();
             choose.UnpracticedCount = counts[0];
             choose.WrongCount = counts[1];
