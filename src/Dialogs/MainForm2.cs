@@ -506,13 +506,20 @@ namespace Dialogs {
             catch (System.Exception) {
             }
             if (this.showBook(lines)) {
-                this.currentFilePath = path;
-                this.isLoaded = true;
-                this.isDirty = false;
-                this.ToolbarSaveButton.Enabled = false;
-                this.ExportMenuItem.Enabled = false;
-                this.Text = (Vocup.Properties.language.name + (" - " + System.IO.Path.GetFileName(path)));
+                this.showFile(path);
             }
+        }
+        
+        /// <summary>
+        ///The book stands unchanged in this file: Save is off and the title shows the file name
+        ///</summary>
+        private void showFile(string path) {
+            this.currentFilePath = path;
+            this.isLoaded = true;
+            this.isDirty = false;
+            this.ToolbarSaveButton.Enabled = false;
+            this.ExportMenuItem.Enabled = false;
+            this.Text = (Vocup.Properties.language.name + (" - " + System.IO.Path.GetFileName(path)));
         }
         
         /// <summary>
@@ -610,11 +617,7 @@ namespace Dialogs {
                 lines.Add(string.Join("#", item.SubItems[1].Text, item.SubItems[2].Text, item.Tag.ToString(), item.SubItems[3].Text));
             }
             System.IO.File.WriteAllLines(this.currentFilePath, lines, System.Text.Encoding.UTF8);
-            this.isDirty = false;
-            this.isLoaded = true;
-            this.ToolbarSaveButton.Enabled = false;
-            this.ExportMenuItem.Enabled = false;
-            this.Text = (Vocup.Properties.language.name + (" - " + System.IO.Path.GetFileName(this.currentFilePath)));
+            this.showFile(this.currentFilePath);
             this.refreshTree(this.CategoryTree.Nodes[0]);
             return true;
         }
