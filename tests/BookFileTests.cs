@@ -37,6 +37,27 @@ namespace Vocup.Tests
             }
         }
 
+        [Fact]
+        public void SavingTheBookOpenedFromTheTreeKeepsItShown()
+        {
+            foreach (string name in new[] { "alpha", "beta", "gamma" })
+                File.WriteAllLines(Ui.NewPath(name), new[] { "Deutsch", "English", "0" });
+            using (MainForm2 main = Ui.Start())
+            {
+                TreeNode root = main.CategoryTree.Nodes[0];
+                root.Expand();
+                main.CategoryTree.SelectedNode = root.Nodes.Cast<TreeNode>().Single(n => n.Text == "alpha");
+                Ui.AnswerVocable("Haus", "house");
+                Ui.Answer<VocableDialog>(dialog => dialog.ContinueButton.PerformClick());
+                Ui.Click(main, "StartButton");
+                Ui.Click(main, "ExportMenuItem");
+
+                Assert.Equal("Vocabulary Trainer - alpha.vhf", main.Text);
+                Assert.Equal("Haus", main.FileList.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+                Assert.Equal("Haus#house#0#", File.ReadAllLines(Path.Combine(Ui.Folder, "alpha.vhf")).Last());
+            }
+        }
+
         [Theory]
         [InlineData(DialogResult.Yes, true, false)]
         [InlineData(DialogResult.No, false, false)]

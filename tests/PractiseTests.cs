@@ -61,6 +61,31 @@ namespace Vocup.Tests
         }
 
         [Fact]
+        public void WithNothingUnpractisedTheNumberStartsAtOneAndStartPractisesIt()
+        {
+            using (MainForm2 main = Ui.Start())
+            {
+                Book(main, "0", ("Hund", "dog", 2), ("Katze", "cat", 1));
+                decimal number = 0;
+                string question = null;
+                Ui.Answer<PracticeForm>(choose =>
+                {
+                    number = choose.CountSelector.Value;
+                    choose.SkipButton.PerformClick();
+                });
+                Ui.Answer<QuestionForm>(practice =>
+                {
+                    question = practice.QuestionLabel.Text;
+                    practice.Close();
+                });
+                Ui.Click(main, "RemoveButton");
+
+                Assert.Equal(1, number);
+                Assert.Contains(question, new[] { "Hund", "Katze" });
+            }
+        }
+
+        [Fact]
         public void ClosingThePracticeEarlyKeepsTheAnswersGivenSoFar()
         {
             using (MainForm2 main = Ui.Start())

@@ -626,6 +626,7 @@ namespace Dialogs {
         ///Ask whether to save the changes; returns whether the caller goes on
         ///</summary>
         private bool saveDialog() {
+            this.FileList.Enabled = true;
             System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(Vocup.Properties.language.messagebox_save_changes, Vocup.Properties.language.name, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
             if ((answer == System.Windows.Forms.DialogResult.Yes)) {
                 return this.saveFile(false);
@@ -638,6 +639,7 @@ namespace Dialogs {
         ///</summary>
         private void refreshTree(System.Windows.Forms.TreeNode node) {
             string directory = ((string)(node.Tag));
+            this.CategoryTree.SelectedNode = null;
             node.Nodes.Clear();
             foreach (string subDirectory in System.IO.Directory.GetDirectories(directory)) {
                 System.Windows.Forms.TreeNode folderNode = node.Nodes.Add(subDirectory, System.IO.Path.GetFileName(subDirectory), 0, 0);
@@ -858,7 +860,7 @@ namespace Dialogs {
             choose.PrimaryButton.Text = string.Format(Vocup.Properties.language.practise_count, 20);
             choose.RepeatButton.Text = string.Format(Vocup.Properties.language.practise_count, 30);
             choose.ReviewButton.Text = string.Format(Vocup.Properties.language.practise_count, 40);
-            choose.OptionHalfLearned.Checked = true;
+            choose.OptionNotPracticed.Checked = false;
             choose.OptionNotPracticed.Checked = true;
             choose.ShowDialog();
             if (string.IsNullOrEmpty(choose.Result)) {

@@ -26,7 +26,7 @@ namespace Vocup.Properties
             set { this["max"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8080/")]
         public string WebsiteUrl
         {
