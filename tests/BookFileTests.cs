@@ -78,6 +78,22 @@ namespace Vocup.Tests
         }
 
         [Fact]
+        public void CancellingTheSavePromptOfOpenKeepsTheBookUsable()
+        {
+            string other = Ui.NewPath("other");
+            File.WriteAllLines(other, new[] { "Français", "English", "0" });
+            using (MainForm2 main = Ui.Start())
+            {
+                Ui.NewBook(main);
+                Ui.AnswerFile(other);
+                Ui.AnswerMessage(DialogResult.Cancel);
+                Ui.Click(main, "iconViewMenu");
+                Assert.Equal("Deutsch", main.FileList.Columns[1].Text);
+                Assert.True(main.FileList.Enabled);
+            }
+        }
+
+        [Fact]
         public void ClosingTheWindowWithAChangedBookCanBeCancelled()
         {
             using (MainForm2 main = Ui.Start())

@@ -88,6 +88,7 @@ namespace Dialogs
 			c dialog = new c();
 			DialogResult result = DialogResult.None;
 			result = dialog.ShowDialog();
+			dialog.Dispose();
 			string current = this.activeTextBox;
 			if (current == null)
 			{

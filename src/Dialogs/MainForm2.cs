@@ -124,6 +124,7 @@ namespace Dialogs {
             else {
                 this.FileList.Enabled = true;
             }
+            newfile.Dispose();
         }
         
         private void ResetView() {
@@ -186,7 +187,7 @@ namespace Dialogs {
                 bool exists = false;
                 for (int i = 0; (i < this.FileList.Items.Count); i = (i + 1)) {
                     if (((this.FileList.Items[i].SubItems[1].Text == vocable.LeftTextBox.Text) 
-                                && (this.FileList.Items[i].SubItems[2].Text == vocable.RightTextBox.Text))) {
+                                && (this.FileList.Items[i].SubItems[2].Text.Split('<')[0] == vocable.RightTextBox.Text))) {
                         exists = true;
                     }
                 }
@@ -236,6 +237,7 @@ namespace Dialogs {
                     this.AddVocable(true);
                 }
             }
+            vocable.Dispose();
             this.SynonymTextBox.Enabled = true;
         }
         
@@ -270,7 +272,7 @@ namespace Dialogs {
                 bool exists = false;
                 for (int i = 0; (i < this.FileList.Items.Count); i = (i + 1)) {
                     if (((this.FileList.Items[i].SubItems[1].Text == vocable.LeftTextBox.Text) 
-                                && (this.FileList.Items[i].SubItems[2].Text == vocable.RightTextBox.Text))) {
+                                && (this.FileList.Items[i].SubItems[2].Text.Split('<')[0] == vocable.RightTextBox.Text))) {
                         exists = (this.FileList.Items[i].Selected == false);
                     }
                 }
@@ -295,6 +297,7 @@ namespace Dialogs {
                 }
                 this.resetBtnChanged();
             }
+            vocable.Dispose();
             this.StartButton.Focus();
         }
         
@@ -378,6 +381,7 @@ namespace Dialogs {
                 }
                 this.updateStatus();
             }
+            fileEd.Dispose();
             this.resetBtnChanged();
             this.StartButton.Focus();
         }
@@ -919,6 +923,7 @@ namespace Dialogs {
             this.resetBtnChanged();
             this.updateStatus();
             progress.ShowDialog();
+            progress.Dispose();
         }
         
         /// <summary>
@@ -1178,7 +1183,7 @@ namespace Dialogs {
                         }
                     }
                     else if (((fields.Length < 2) 
-                                || vocables.Add((fields[0] + ("#" + fields[1]))))) {
+                                || vocables.Add((fields[0] + ("#" + fields[1].Split('<')[0]))))) {
                         lines.Add(book[i]);
                     }
                 }
@@ -1213,6 +1218,7 @@ namespace Dialogs {
         private void aboutMenu_Click(object sender, System.EventArgs e) {
             c characters = new c();
             characters.ShowDialog();
+            characters.Dispose();
         }
         
         /// <summary>
@@ -1233,6 +1239,7 @@ namespace Dialogs {
                 }
                 this.updateStatus();
             }
+            options.Dispose();
         }
         
         private void optionsMenu_Click(object sender, System.EventArgs e) {

@@ -81,7 +81,7 @@ namespace Dialogs
             this.selectNoneButton.Name = "noSelect";
             this.selectNoneButton.UseVisualStyleBackColor = true;
             this.selectNoneButton.Click += new EventHandler(this.selectNoneButton_Click);
-            this.okButton.DialogResult = DialogResult.OK;
+            this.okButton.DialogResult = DialogResult.None;
             resources.ApplyResources(this.okButton, "btn_OK");
             this.okButton.Name = "btn_OK";
             this.okButton.UseVisualStyleBackColor = true;
