@@ -416,7 +416,8 @@ namespace Dialogs {
         private int[] countStates() {
             int[] counts = new int[4];
             for (int i = 0; (i < this.FileList.Items.Count); i = (i + 1)) {
-                counts[stateImage(((int)(this.FileList.Items[i].Tag)))] = (counts[stateImage(((int)(this.FileList.Items[i].Tag)))] + 1);
+                int image = stateImage(((int)(this.FileList.Items[i].Tag)));
+                counts[image] = (counts[image] + 1);
             }
             return counts;
         }
@@ -913,7 +914,7 @@ namespace Dialogs {
                 if ((practice.Results[i] == false)) {
                     progress.WordTable[i, 2] = "0";
                 }
-                else if ((state > Vocup.Properties.Settings.Default.max)) {
+                else if ((vocables[i].ImageIndex == 3)) {
                     progress.WordTable[i, 2] = "3";
                 }
                 else {
