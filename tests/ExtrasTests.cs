@@ -22,7 +22,7 @@ namespace Vocup.Tests
                 {
                     box.Focus();
                     Application.DoEvents();
-                    Ui.Answer<c>(characters => characters.Controls.OfType<Button>().First(b => b.Text == "é").PerformClick());
+                    Ui.Answer<SpecialCharactersDialog>(characters => characters.Controls.OfType<Button>().First(b => b.Text == "é").PerformClick());
                     Ui.Click(dialog, "InsertButton");
                 }
                 Assert.Equal("é", dialog.TargetTextBox.Text);

@@ -85,7 +85,7 @@ namespace Dialogs
 
 		private void InsertButton_Click(object sender, EventArgs e)
 		{
-			c dialog = new c();
+			SpecialCharactersDialog dialog = new SpecialCharactersDialog();
 			DialogResult result = DialogResult.None;
 			result = dialog.ShowDialog();
 			dialog.Dispose();

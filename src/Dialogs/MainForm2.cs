@@ -1217,7 +1217,7 @@ namespace Dialogs {
         }
         
         private void aboutMenu_Click(object sender, System.EventArgs e) {
-            c characters = new c();
+            SpecialCharactersDialog characters = new SpecialCharactersDialog();
             characters.ShowDialog();
             characters.Dispose();
         }

@@ -7,11 +7,11 @@ namespace Dialogs
     /// <summary>
     ///Special characters: a click puts one on the clipboard
     ///</summary>
-    public class c : Form
+    public class SpecialCharactersDialog : Form
     {
         private const string Characters = "àáâäãåæçèéêëìíîïñòóôöõøœßùúûüýÿÀÁÂÄÃÅÆÇÈÉÊËÌÍÎÏÑÒÓÔÖÕØŒÙÚÛÜÝŸ";
 
-        public c()
+        public SpecialCharactersDialog()
         {
             this.InitializeComponent();
         }
