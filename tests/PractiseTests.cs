@@ -49,7 +49,7 @@ namespace Vocup.Tests
                         .Select(box => box.Text).Concat(progress.WordList.Items.Cast<ListViewItem>().OrderBy(i => i.SubItems[1].Text).Select(i => i.SubItems[1].Text + i.ImageIndex)).ToArray();
                     progress.Close();
                 });
-                Ui.Click(main, "RemoveButton");
+                Ui.Click(main, "PractiseButton");
 
                 Assert.Equal(new[] { "4", "3", "1", "1", "75 %", "drei3", "eins1", "vier0", "zwei1" }, evaluation);
                 Assert.Equal(new[] { "drei 4 3", "eins 2 2", "fünf 4 3", "vier 1 1", "zwei 2 2" }, book.Values.Select(i => i.SubItems[1].Text + " " + i.Tag + " " + i.ImageIndex).OrderBy(v => v));
@@ -78,7 +78,7 @@ namespace Vocup.Tests
                     question = practice.QuestionLabel.Text;
                     practice.Close();
                 });
-                Ui.Click(main, "RemoveButton");
+                Ui.Click(main, "PractiseButton");
 
                 Assert.Equal(1, number);
                 Assert.Contains(question, new[] { "Hund", "Katze" });
@@ -101,7 +101,7 @@ namespace Vocup.Tests
                     practice.Close();
                 });
                 Ui.Answer<ProgressForm>(progress => progress.Close());
-                Ui.Click(main, "RemoveButton");
+                Ui.Click(main, "PractiseButton");
 
                 Assert.Contains(question, new[] { "one", "two" });
                 Assert.Equal(new[] { 2, 0 }, book.Values.Select(i => (int)i.Tag).OrderByDescending(t => t));

@@ -36,7 +36,7 @@ namespace Vocup.Tests
                 selection.AcceptButton.PerformClick();
             });
             Ui.AnswerDialog("DialogForm", DialogResult.OK);
-            Ui.Click(main, "EditToolButton");
+            Ui.Click(main, "printButton");
             return controller.GetPreviewPageInfo();
         }
 

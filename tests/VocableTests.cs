@@ -68,7 +68,7 @@ namespace Vocup.Tests
                     dialog.ResetCheckBox.Checked = true;
                     dialog.OkButton.PerformClick();
                 });
-                Ui.Click(main, "CheckButton");
+                Ui.Click(main, "EditButton");
 
                 Assert.Equal("house|home", shown);
                 Assert.Equal(new[] { "das Haus=house<home" }, Words(main));
@@ -85,15 +85,15 @@ namespace Vocup.Tests
                 Ui.AnswerVocable("Haus", "house");
                 Ui.Answer<VocableDialog>(dialog => dialog.ContinueButton.PerformClick());
                 Ui.Click(main, "StartButton");
-                Assert.True(Ui.Get<Button>(main, "ShowAnswerButton").Enabled);
-                Assert.True(Ui.Get<Button>(main, "RemoveButton").Enabled);
+                Assert.True(Ui.Get<Button>(main, "DeleteButton").Enabled);
+                Assert.True(Ui.Get<Button>(main, "PractiseButton").Enabled);
 
-                Ui.Click(main, "ShowAnswerButton");
+                Ui.Click(main, "DeleteButton");
 
                 Assert.Empty(main.FileList.Items);
-                Assert.False(Ui.Get<Button>(main, "CheckButton").Enabled);
-                Assert.False(Ui.Get<Button>(main, "ShowAnswerButton").Enabled);
-                Assert.False(Ui.Get<Button>(main, "RemoveButton").Enabled);
+                Assert.False(Ui.Get<Button>(main, "EditButton").Enabled);
+                Assert.False(Ui.Get<Button>(main, "DeleteButton").Enabled);
+                Assert.False(Ui.Get<Button>(main, "PractiseButton").Enabled);
                 Assert.Equal("0", main.CountLabel.Text);
             }
         }

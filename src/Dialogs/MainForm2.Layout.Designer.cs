@@ -28,7 +28,7 @@ namespace Dialogs
 			helpSeparator = new ToolStripSeparator();
 			FilterMenuItem = new ToolStripMenuItem();
 			bookmarkSeparator = new ToolStripSeparator();
-			EditVocableMenuItem = new ToolStripMenuItem();
+			printMenu = new ToolStripMenuItem();
 			fileSeparator = new ToolStripSeparator();
 			newWindowMenu = new ToolStripMenuItem();
 			zoomMenu = new ToolStripMenuItem();
@@ -37,11 +37,11 @@ namespace Dialogs
 			deleteMenu = new ToolStripMenuItem();
 			sortMenu = new ToolStripMenuItem();
 			StartMenuItem = new ToolStripMenuItem();
-			ImportMenuItem = new ToolStripMenuItem();
-			ExportAllMenuItem = new ToolStripMenuItem();
+			editVocableMenu = new ToolStripMenuItem();
+			deleteVocableMenu = new ToolStripMenuItem();
 			editMenu = new ToolStripMenuItem();
-			DeleteMenuItem = new ToolStripMenuItem();
-			CloseMenuItem = new ToolStripMenuItem();
+			practiseMenu = new ToolStripMenuItem();
+			bookSettingsMenu = new ToolStripMenuItem();
 			recentSeparator = new ToolStripSeparator();
 			recentMenu = new ToolStripMenuItem();
 			windowSeparator = new ToolStripSeparator();
@@ -60,19 +60,19 @@ namespace Dialogs
 			openButton = new ToolStripButton();
 			ToolbarSaveButton = new ToolStripButton();
 			fileMenuSeparator = new ToolStripSeparator();
-			EditToolButton = new ToolStripButton();
+			printButton = new ToolStripButton();
 			previewToolButton = new ToolStripButton();
 			breadcrumbLabel = new ToolStripLabel();
 			SynonymTextBox = new TextBox();
 			VocableGroupBox = new GroupBox();
-			searchButton = new Button();
-			RemoveButton = new Button();
+			BookSettingsButton = new Button();
+			PractiseButton = new Button();
 			SettingsGroupBox = new GroupBox();
 			ChooseSynonymButton = new Button();
 			LearningGroupBox = new GroupBox();
 			StartButton = new Button();
-			ShowAnswerButton = new Button();
-			CheckButton = new Button();
+			DeleteButton = new Button();
+			EditButton = new Button();
 			smallImageList = new ImageList(this.components);
 			FileList = new ListView();
 			largeImageList = new ImageList(this.components);
@@ -139,7 +139,7 @@ namespace Dialogs
             helpSeparator,
             FilterMenuItem,
             bookmarkSeparator,
-            EditVocableMenuItem,
+            printMenu,
             fileSeparator,
             newWindowMenu,
             statusSeparator,
@@ -222,12 +222,12 @@ namespace Dialogs
 			bookmarkSeparator.Name = "rg";
 			resources.ApplyResources(bookmarkSeparator, "rg");
 			// 
-			// EditVocableMenuItem
+			// printMenu
 			// 
-			resources.ApplyResources(EditVocableMenuItem, "pd");
-			EditVocableMenuItem.Image = global::Vocup.icons.print;
-			EditVocableMenuItem.Name = "pd";
-			EditVocableMenuItem.Click += new EventHandler(this.EditVocableMenuItem_Click);
+			resources.ApplyResources(printMenu, "pd");
+			printMenu.Image = global::Vocup.icons.print;
+			printMenu.Name = "pd";
+			printMenu.Click += new EventHandler(this.printMenu_Click);
 			// 
 			// fileSeparator
 			// 
@@ -273,8 +273,8 @@ namespace Dialogs
 			// 
 			sortMenu.DropDownItems.AddRange(new ToolStripItem[] {
             StartMenuItem,
-            ImportMenuItem,
-            ExportAllMenuItem});
+            editVocableMenu,
+            deleteVocableMenu});
 			sortMenu.Name = "oy";
 			resources.ApplyResources(sortMenu, "oy");
 			// 
@@ -285,25 +285,25 @@ namespace Dialogs
 			StartMenuItem.Name = "pl";
 			StartMenuItem.Click += new EventHandler(this.StartMenuItem_Click);
 			// 
-			// ImportMenuItem
+			// editVocableMenu
 			// 
-			resources.ApplyResources(ImportMenuItem, "pn");
-			ImportMenuItem.Image = global::Vocup.icons.Edit;
-			ImportMenuItem.Name = "pn";
-			ImportMenuItem.Click += new EventHandler(this.ImportMenuItem_Click);
+			resources.ApplyResources(editVocableMenu, "pn");
+			editVocableMenu.Image = global::Vocup.icons.Edit;
+			editVocableMenu.Name = "pn";
+			editVocableMenu.Click += new EventHandler(this.editVocableMenu_Click);
 			// 
-			// ExportAllMenuItem
+			// deleteVocableMenu
 			// 
-			resources.ApplyResources(ExportAllMenuItem, "po");
-			ExportAllMenuItem.Image = global::Vocup.icons.delete;
-			ExportAllMenuItem.Name = "po";
-			ExportAllMenuItem.Click += new EventHandler(this.ExportAllMenuItem_Click);
+			resources.ApplyResources(deleteVocableMenu, "po");
+			deleteVocableMenu.Image = global::Vocup.icons.delete;
+			deleteVocableMenu.Name = "po";
+			deleteVocableMenu.Click += new EventHandler(this.deleteVocableMenu_Click);
 			// 
 			// editMenu
 			// 
 			editMenu.DropDownItems.AddRange(new ToolStripItem[] {
-            DeleteMenuItem,
-            CloseMenuItem,
+            practiseMenu,
+            bookSettingsMenu,
             recentSeparator,
             recentMenu,
             windowSeparator,
@@ -313,19 +313,19 @@ namespace Dialogs
 			editMenu.Name = "oq";
 			resources.ApplyResources(editMenu, "oq");
 			// 
-			// DeleteMenuItem
+			// practiseMenu
 			// 
-			resources.ApplyResources(DeleteMenuItem, "pq");
-			DeleteMenuItem.Image = global::Vocup.icons.practise;
-			DeleteMenuItem.Name = "pq";
-			DeleteMenuItem.Click += new EventHandler(this.DeleteMenuItem_Click);
+			resources.ApplyResources(practiseMenu, "pq");
+			practiseMenu.Image = global::Vocup.icons.practise;
+			practiseMenu.Name = "pq";
+			practiseMenu.Click += new EventHandler(this.practiseMenu_Click);
 			// 
-			// CloseMenuItem
+			// bookSettingsMenu
 			// 
-			resources.ApplyResources(CloseMenuItem, "qe");
-			CloseMenuItem.Image = global::Vocup.icons.settings_file;
-			CloseMenuItem.Name = "qe";
-			CloseMenuItem.Click += new EventHandler(this.CloseMenuItem_Click);
+			resources.ApplyResources(bookSettingsMenu, "qe");
+			bookSettingsMenu.Image = global::Vocup.icons.settings_file;
+			bookSettingsMenu.Name = "qe";
+			bookSettingsMenu.Click += new EventHandler(this.bookSettingsMenu_Click);
 			// 
 			// recentSeparator
 			// 
@@ -421,7 +421,7 @@ namespace Dialogs
             openButton,
             ToolbarSaveButton,
             fileMenuSeparator,
-            EditToolButton,
+            printButton,
             previewToolButton,
             breadcrumbLabel});
 			resources.ApplyResources(toolStrip, "ot");
@@ -456,13 +456,13 @@ namespace Dialogs
 			fileMenuSeparator.Name = "qz";
 			resources.ApplyResources(fileMenuSeparator, "qz");
 			// 
-			// EditToolButton
+			// printButton
 			// 
-			EditToolButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
-			resources.ApplyResources(EditToolButton, "pf");
-			EditToolButton.Image = global::Vocup.icons.print;
-			EditToolButton.Name = "pf";
-			EditToolButton.Click += new EventHandler(this.EditToolButton_Click);
+			printButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+			resources.ApplyResources(printButton, "pf");
+			printButton.Image = global::Vocup.icons.print;
+			printButton.Name = "pf";
+			printButton.Click += new EventHandler(this.printButton_Click);
 			// 
 			// previewToolButton
 			// 
@@ -488,27 +488,27 @@ namespace Dialogs
 			// 
 			// VocableGroupBox
 			// 
-			VocableGroupBox.Controls.Add(searchButton);
-			VocableGroupBox.Controls.Add(RemoveButton);
+			VocableGroupBox.Controls.Add(BookSettingsButton);
+			VocableGroupBox.Controls.Add(PractiseButton);
 			resources.ApplyResources(VocableGroupBox, "pj");
 			VocableGroupBox.Name = "pj";
 			VocableGroupBox.TabStop = false;
 			// 
-			// searchButton
+			// BookSettingsButton
 			// 
-			searchButton.Image = global::Vocup.icons.settings_file;
-			resources.ApplyResources(searchButton, "qc");
-			searchButton.Name = "qc";
-			searchButton.UseVisualStyleBackColor = true;
-			searchButton.Click += new EventHandler(this.searchButton_Click);
+			BookSettingsButton.Image = global::Vocup.icons.settings_file;
+			resources.ApplyResources(BookSettingsButton, "qc");
+			BookSettingsButton.Name = "qc";
+			BookSettingsButton.UseVisualStyleBackColor = true;
+			BookSettingsButton.Click += new EventHandler(this.BookSettingsButton_Click);
 			// 
-			// RemoveButton
+			// PractiseButton
 			// 
-			RemoveButton.Image = global::Vocup.icons.practise;
-			resources.ApplyResources(RemoveButton, "pg");
-			RemoveButton.Name = "pg";
-			RemoveButton.UseVisualStyleBackColor = true;
-			RemoveButton.Click += new EventHandler(this.RemoveButton_Click);
+			PractiseButton.Image = global::Vocup.icons.practise;
+			resources.ApplyResources(PractiseButton, "pg");
+			PractiseButton.Name = "pg";
+			PractiseButton.UseVisualStyleBackColor = true;
+			PractiseButton.Click += new EventHandler(this.PractiseButton_Click);
 			// 
 			// SettingsGroupBox
 			// 
@@ -529,8 +529,8 @@ namespace Dialogs
 			// LearningGroupBox
 			// 
 			LearningGroupBox.Controls.Add(StartButton);
-			LearningGroupBox.Controls.Add(ShowAnswerButton);
-			LearningGroupBox.Controls.Add(CheckButton);
+			LearningGroupBox.Controls.Add(DeleteButton);
+			LearningGroupBox.Controls.Add(EditButton);
 			resources.ApplyResources(LearningGroupBox, "px");
 			LearningGroupBox.Name = "px";
 			LearningGroupBox.TabStop = false;
@@ -543,21 +543,21 @@ namespace Dialogs
 			StartButton.UseVisualStyleBackColor = true;
 			StartButton.Click += new EventHandler(this.StartButton_Click);
 			// 
-			// ShowAnswerButton
+			// DeleteButton
 			// 
-			resources.ApplyResources(ShowAnswerButton, "pv");
-			ShowAnswerButton.Image = global::Vocup.icons.delete;
-			ShowAnswerButton.Name = "pv";
-			ShowAnswerButton.UseVisualStyleBackColor = true;
-			ShowAnswerButton.Click += new EventHandler(this.ShowAnswerButton_Click);
+			resources.ApplyResources(DeleteButton, "pv");
+			DeleteButton.Image = global::Vocup.icons.delete;
+			DeleteButton.Name = "pv";
+			DeleteButton.UseVisualStyleBackColor = true;
+			DeleteButton.Click += new EventHandler(this.DeleteButton_Click);
 			// 
-			// CheckButton
+			// EditButton
 			// 
-			resources.ApplyResources(CheckButton, "pu");
-			CheckButton.Image = global::Vocup.icons.Edit;
-			CheckButton.Name = "pu";
-			CheckButton.UseVisualStyleBackColor = true;
-			CheckButton.Click += new EventHandler(this.CheckButton_Click);
+			resources.ApplyResources(EditButton, "pu");
+			EditButton.Image = global::Vocup.icons.Edit;
+			EditButton.Name = "pu";
+			EditButton.UseVisualStyleBackColor = true;
+			EditButton.Click += new EventHandler(this.EditButton_Click);
 			// 
 			// smallImageList
 			// 

@@ -94,18 +94,18 @@ namespace Dialogs {
                     this.LearningGroupBox.Enabled = true;
                     this.SettingsGroupBox.Enabled = true;
                     this.PracticeGroupBox.Visible = true;
-                    this.RemoveButton.Enabled = false;
-                    this.DeleteMenuItem.Enabled = false;
+                    this.PractiseButton.Enabled = false;
+                    this.practiseMenu.Enabled = false;
                     this.StartMenuItem.Enabled = true;
-                    this.CloseMenuItem.Enabled = true;
-                    this.ShowAnswerButton.Enabled = false;
-                    this.ExportAllMenuItem.Enabled = false;
+                    this.bookSettingsMenu.Enabled = true;
+                    this.DeleteButton.Enabled = false;
+                    this.deleteVocableMenu.Enabled = false;
                     this.ChooseSynonymButton.Enabled = false;
                     this.SynonymTextBox.Text = "";
                     this.SynonymTextBox.Enabled = false;
                     this.AddVocableMenuItem.Enabled = true;
-                    this.EditVocableMenuItem.Enabled = false;
-                    this.EditToolButton.Enabled = false;
+                    this.printMenu.Enabled = false;
+                    this.printButton.Enabled = false;
                     this.FilterMenuItem.Enabled = false;
                     this.SortMenuItem.Enabled = false;
                     this.resetBtnChanged();
@@ -137,22 +137,22 @@ namespace Dialogs {
             this.LearningGroupBox.Enabled = false;
             this.SettingsGroupBox.Enabled = false;
             this.PracticeGroupBox.Visible = false;
-            this.RemoveButton.Enabled = false;
-            this.DeleteMenuItem.Enabled = false;
+            this.PractiseButton.Enabled = false;
+            this.practiseMenu.Enabled = false;
             this.StartMenuItem.Enabled = false;
-            this.CloseMenuItem.Enabled = false;
-            this.CheckButton.Enabled = false;
-            this.ImportMenuItem.Enabled = false;
-            this.ShowAnswerButton.Enabled = false;
-            this.ExportAllMenuItem.Enabled = false;
+            this.bookSettingsMenu.Enabled = false;
+            this.EditButton.Enabled = false;
+            this.editVocableMenu.Enabled = false;
+            this.DeleteButton.Enabled = false;
+            this.deleteVocableMenu.Enabled = false;
             this.SynonymTextBox.Enabled = false;
             this.SynonymTextBox.Text = "";
             this.AddVocableMenuItem.Enabled = false;
             this.ToolbarSaveButton.Enabled = false;
             this.ExportMenuItem.Enabled = false;
             this.ViewMenuItem.Enabled = false;
-            this.EditVocableMenuItem.Enabled = false;
-            this.EditToolButton.Enabled = false;
+            this.printMenu.Enabled = false;
+            this.printButton.Enabled = false;
             this.FilterMenuItem.Enabled = false;
             this.SortMenuItem.Enabled = false;
             this.pendingText = "";
@@ -223,10 +223,10 @@ namespace Dialogs {
                         newListItem.EnsureVisible();
                     }
                     this.updateStatus();
-                    this.RemoveButton.Enabled = true;
-                    this.DeleteMenuItem.Enabled = true;
-                    this.EditVocableMenuItem.Enabled = true;
-                    this.EditToolButton.Enabled = true;
+                    this.PractiseButton.Enabled = true;
+                    this.practiseMenu.Enabled = true;
+                    this.printMenu.Enabled = true;
+                    this.printButton.Enabled = true;
                     this.FilterMenuItem.Enabled = true;
                     this.SortMenuItem.Enabled = true;
                     this.resetBtnChanged();
@@ -319,16 +319,16 @@ namespace Dialogs {
             }
             else if ((this.FileList.Items.Count == 1)) {
                 this.FileList.FocusedItem.Remove();
-                this.RemoveButton.Enabled = false;
-                this.DeleteMenuItem.Enabled = false;
-                this.CheckButton.Enabled = false;
-                this.ImportMenuItem.Enabled = false;
-                this.ShowAnswerButton.Enabled = false;
-                this.ExportAllMenuItem.Enabled = false;
+                this.PractiseButton.Enabled = false;
+                this.practiseMenu.Enabled = false;
+                this.EditButton.Enabled = false;
+                this.editVocableMenu.Enabled = false;
+                this.DeleteButton.Enabled = false;
+                this.deleteVocableMenu.Enabled = false;
                 this.ChooseSynonymButton.Enabled = false;
                 this.SynonymTextBox.Enabled = false;
-                this.EditToolButton.Enabled = false;
-                this.EditVocableMenuItem.Enabled = false;
+                this.printButton.Enabled = false;
+                this.printMenu.Enabled = false;
                 this.FilterMenuItem.Enabled = false;
                 this.SortMenuItem.Enabled = false;
             }
@@ -460,11 +460,11 @@ namespace Dialogs {
             this.OpenFile();
         }
         
-        private void CloseMenuItem_Click(object sender, System.EventArgs e) {
+        private void bookSettingsMenu_Click(object sender, System.EventArgs e) {
             this.EditFileSettings();
         }
         
-        private void searchButton_Click(object sender, System.EventArgs e) {
+        private void BookSettingsButton_Click(object sender, System.EventArgs e) {
             this.EditFileSettings();
         }
         
@@ -476,11 +476,11 @@ namespace Dialogs {
             this.AddVocable(false);
         }
         
-        private void ImportMenuItem_Click(object sender, System.EventArgs e) {
+        private void editVocableMenu_Click(object sender, System.EventArgs e) {
             this.EditVocable();
         }
         
-        private void CheckButton_Click(object sender, System.EventArgs e) {
+        private void EditButton_Click(object sender, System.EventArgs e) {
             this.EditVocable();
         }
         
@@ -488,11 +488,11 @@ namespace Dialogs {
             this.EditVocable();
         }
         
-        private void ExportAllMenuItem_Click(object sender, System.EventArgs e) {
+        private void deleteVocableMenu_Click(object sender, System.EventArgs e) {
             this.DeleteVocable();
         }
         
-        private void ShowAnswerButton_Click(object sender, System.EventArgs e) {
+        private void DeleteButton_Click(object sender, System.EventArgs e) {
             this.DeleteVocable();
         }
         
@@ -577,21 +577,21 @@ namespace Dialogs {
             this.SettingsGroupBox.Enabled = true;
             this.PracticeGroupBox.Visible = true;
             this.StartMenuItem.Enabled = true;
-            this.CloseMenuItem.Enabled = true;
+            this.bookSettingsMenu.Enabled = true;
             this.AddVocableMenuItem.Enabled = true;
             this.ViewMenuItem.Enabled = true;
-            this.CheckButton.Enabled = false;
-            this.ImportMenuItem.Enabled = false;
-            this.ShowAnswerButton.Enabled = false;
-            this.ExportAllMenuItem.Enabled = false;
+            this.EditButton.Enabled = false;
+            this.editVocableMenu.Enabled = false;
+            this.DeleteButton.Enabled = false;
+            this.deleteVocableMenu.Enabled = false;
             this.ChooseSynonymButton.Enabled = false;
             this.SynonymTextBox.Text = "";
             bool hasVocables = (this.FileList.Items.Count > 0);
             this.SynonymTextBox.Enabled = hasVocables;
-            this.RemoveButton.Enabled = hasVocables;
-            this.DeleteMenuItem.Enabled = hasVocables;
-            this.EditVocableMenuItem.Enabled = hasVocables;
-            this.EditToolButton.Enabled = hasVocables;
+            this.PractiseButton.Enabled = hasVocables;
+            this.practiseMenu.Enabled = hasVocables;
+            this.printMenu.Enabled = hasVocables;
+            this.printButton.Enabled = hasVocables;
             this.FilterMenuItem.Enabled = hasVocables;
             this.SortMenuItem.Enabled = hasVocables;
             this.updateStatus();
@@ -725,10 +725,10 @@ namespace Dialogs {
         ///</summary>
         private void FileList_ItemSelectionChanged(object sender, System.Windows.Forms.ListViewItemSelectionChangedEventArgs e) {
             bool selected = (this.FileList.SelectedItems.Count > 0);
-            this.CheckButton.Enabled = selected;
-            this.ImportMenuItem.Enabled = selected;
-            this.ShowAnswerButton.Enabled = selected;
-            this.ExportAllMenuItem.Enabled = selected;
+            this.EditButton.Enabled = selected;
+            this.editVocableMenu.Enabled = selected;
+            this.DeleteButton.Enabled = selected;
+            this.deleteVocableMenu.Enabled = selected;
         }
         
         private void FileList_ColumnWidthChanging(object sender, System.Windows.Forms.ColumnWidthChangingEventArgs e) {
@@ -837,11 +837,11 @@ namespace Dialogs {
             System.Windows.Forms.MessageBox.Show(Vocup.Properties.language.messagebox_not_found, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
         }
         
-        private void DeleteMenuItem_Click(object sender, System.EventArgs e) {
+        private void practiseMenu_Click(object sender, System.EventArgs e) {
             this.Practise();
         }
         
-        private void RemoveButton_Click(object sender, System.EventArgs e) {
+        private void PractiseButton_Click(object sender, System.EventArgs e) {
             this.Practise();
         }
         
@@ -976,11 +976,11 @@ namespace Dialogs {
             return ordered;
         }
         
-        private void EditVocableMenuItem_Click(object sender, System.EventArgs e) {
+        private void printMenu_Click(object sender, System.EventArgs e) {
             this.Print();
         }
         
-        private void EditToolButton_Click(object sender, System.EventArgs e) {
+        private void printButton_Click(object sender, System.EventArgs e) {
             this.Print();
         }
         
