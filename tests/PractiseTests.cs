@@ -124,11 +124,11 @@ namespace Vocup.Tests
                 string Sorted(string words) => string.Join(" ", words.Split(' ').OrderBy(w => w));
 
                 Assert.Equal("new new right right wrong wrong", Sorted(Pick(choose => { })));
-                Assert.Equal("wrong wrong new new", Pick(choose => choose.OptionWrongOnly.Checked = true));
-                Assert.Equal("new new wrong wrong", Pick(choose => choose.OptionAllMixed.Checked = true));
+                Assert.Equal("wrong wrong new new", Pick(choose => choose.OptionWrongFirst.Checked = true));
+                Assert.Equal("new new wrong wrong", Pick(choose => choose.OptionUnpracticedFirst.Checked = true));
                 Assert.Equal("right right", Pick(choose => choose.OptionLearned.Checked = true));
-                Assert.Equal("wrong wrong", Pick(choose => choose.OptionMostlyLearned.Checked = true));
-                Assert.Equal("new new", Pick(choose => choose.OptionHalfLearned.Checked = true));
+                Assert.Equal("wrong wrong", Pick(choose => choose.OptionWrong.Checked = true));
+                Assert.Equal("new new", Pick(choose => choose.OptionUnpracticed.Checked = true));
                 Assert.Equal(3, Pick(choose => { }, "3").Split(' ').Length);
             }
         }

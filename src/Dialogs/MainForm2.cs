@@ -855,18 +855,18 @@ namespace Dialogs {
             choose.WrongCount = counts[1];
             choose.CorrectCount = counts[2];
             choose.TotalCount = (this.FileList.Items.Count - counts[3]);
-            choose.OptionNotPracticed.Text = string.Format(Vocup.Properties.language.practise_all, choose.TotalCount);
+            choose.OptionAll.Text = string.Format(Vocup.Properties.language.practise_all, choose.TotalCount);
             choose.OptionLearned.Text = string.Format(Vocup.Properties.language.practise_correct, choose.CorrectCount);
-            choose.OptionMostlyLearned.Text = string.Format(Vocup.Properties.language.practise_wrong, choose.WrongCount);
-            choose.OptionHalfLearned.Text = string.Format(Vocup.Properties.language.practise_unpracticed, choose.UnpracticedCount);
+            choose.OptionWrong.Text = string.Format(Vocup.Properties.language.practise_wrong, choose.WrongCount);
+            choose.OptionUnpracticed.Text = string.Format(Vocup.Properties.language.practise_unpracticed, choose.UnpracticedCount);
             choose.OptionDefault.Text = Vocup.Properties.language.order_random;
-            choose.OptionWrongOnly.Text = Vocup.Properties.language.order_wrong_first;
-            choose.OptionAllMixed.Text = Vocup.Properties.language.order_unpracticed_first;
+            choose.OptionWrongFirst.Text = Vocup.Properties.language.order_wrong_first;
+            choose.OptionUnpracticedFirst.Text = Vocup.Properties.language.order_unpracticed_first;
             choose.PrimaryButton.Text = string.Format(Vocup.Properties.language.practise_count, 20);
             choose.RepeatButton.Text = string.Format(Vocup.Properties.language.practise_count, 30);
             choose.ReviewButton.Text = string.Format(Vocup.Properties.language.practise_count, 40);
-            choose.OptionNotPracticed.Checked = false;
-            choose.OptionNotPracticed.Checked = true;
+            choose.OptionAll.Checked = false;
+            choose.OptionAll.Checked = true;
             choose.ShowDialog();
             if (string.IsNullOrEmpty(choose.Result)) {
                 return;
@@ -940,10 +940,10 @@ namespace Dialogs {
                     take = ((state >= 2) 
                                 && (state <= max));
                 }
-                else if (choose.OptionMostlyLearned.Checked) {
+                else if (choose.OptionWrong.Checked) {
                     take = (state == 1);
                 }
-                else if (choose.OptionHalfLearned.Checked) {
+                else if (choose.OptionUnpracticed.Checked) {
                     take = (state == 0);
                 }
                 else {
@@ -958,9 +958,9 @@ namespace Dialogs {
             System.Collections.Generic.List<System.Windows.Forms.ListViewItem> ordered = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
             System.Collections.Generic.List<System.Windows.Forms.ListViewItem> rest = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
             foreach (System.Windows.Forms.ListViewItem item in picked) {
-                if (((choose.OptionWrongOnly.Checked 
+                if (((choose.OptionWrongFirst.Checked 
                             && ((int)(item.Tag) == 1)) 
-                            || (choose.OptionAllMixed.Checked 
+                            || (choose.OptionUnpracticedFirst.Checked 
                             && ((int)(item.Tag) == 0)))) {
                     ordered.Add(item);
                 }

@@ -40,9 +40,9 @@ namespace Dialogs
             Result = "";
             this.Close();
         }
-        private void OptionNotPracticed_CheckedChanged(object sender, EventArgs e)
+        private void OptionAll_CheckedChanged(object sender, EventArgs e)
         {
-            if (!this.OptionNotPracticed.Checked)
+            if (!this.OptionAll.Checked)
             {
                 return;
             }
@@ -134,18 +134,18 @@ namespace Dialogs
                     this.RepeatButton.Enabled = false;
                     this.ReviewButton.Enabled = false;
                 }
-                this.OptionAllMixed.Enabled = false;
-                this.OptionWrongOnly.Enabled = false;
+                this.OptionUnpracticedFirst.Enabled = false;
+                this.OptionWrongFirst.Enabled = false;
                 this.OptionDefault.Checked = true;
                 return;
             }
-            this.OptionAllMixed.Enabled = true;
-            this.OptionWrongOnly.Enabled = true;
+            this.OptionUnpracticedFirst.Enabled = true;
+            this.OptionWrongFirst.Enabled = true;
         }
 
-        private void OptionMostlyLearned_CheckedChanged(object sender, EventArgs e)
+        private void OptionWrong_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.OptionMostlyLearned.Checked)
+            if (this.OptionWrong.Checked)
             {
                 this.CountSelector.Maximum = (decimal)this.WrongCount;
                 if (this.WrongCount >= 40)
@@ -174,9 +174,9 @@ namespace Dialogs
                 }
             }
         }
-        private void OptionHalfLearned_CheckedChanged(object sender, EventArgs e)
+        private void OptionUnpracticed_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.OptionHalfLearned.Checked)
+            if (this.OptionUnpracticed.Checked)
             {
                 this.CountSelector.Maximum = (decimal)this.UnpracticedCount;
                 if (this.UnpracticedCount >= 40)
@@ -207,51 +207,51 @@ namespace Dialogs
         }
         private void OptionDefault_CheckedChanged(object sender, EventArgs e)
         {
-            this.OptionNotPracticed_CheckedChanged(sender, e);
+            this.OptionAll_CheckedChanged(sender, e);
         }
-        private void OptionWrongOnly_CheckedChanged(object sender, EventArgs e)
+        private void OptionWrongFirst_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.OptionWrongOnly.Checked)
+            if (this.OptionWrongFirst.Checked)
             {
-                if (this.OptionNotPracticed.Checked)
+                if (this.OptionAll.Checked)
                 {
-                    this.OptionNotPracticed_CheckedChanged(sender, e);
+                    this.OptionAll_CheckedChanged(sender, e);
                 }
                 else
                 {
-                    if (this.OptionMostlyLearned.Checked)
+                    if (this.OptionWrong.Checked)
                     {
-                        this.OptionMostlyLearned_CheckedChanged(sender, e);
+                        this.OptionWrong_CheckedChanged(sender, e);
                     }
                     else
                     {
-                        if (this.OptionHalfLearned.Checked)
+                        if (this.OptionUnpracticed.Checked)
                         {
-                            this.OptionHalfLearned_CheckedChanged(sender, e);
+                            this.OptionUnpracticed_CheckedChanged(sender, e);
                         }
                     }
                 }
             }
         }
-        private void OptionAllMixed_CheckedChanged(object sender, EventArgs e)
+        private void OptionUnpracticedFirst_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.OptionAllMixed.Checked)
+            if (this.OptionUnpracticedFirst.Checked)
             {
-                if (this.OptionNotPracticed.Checked)
+                if (this.OptionAll.Checked)
                 {
-                    this.OptionNotPracticed_CheckedChanged(sender, e);
+                    this.OptionAll_CheckedChanged(sender, e);
                 }
                 else
                 {
-                    if (this.OptionMostlyLearned.Checked)
+                    if (this.OptionWrong.Checked)
                     {
-                        this.OptionMostlyLearned_CheckedChanged(sender, e);
+                        this.OptionWrong_CheckedChanged(sender, e);
                     }
                     else
                     {
-                        if (this.OptionHalfLearned.Checked)
+                        if (this.OptionUnpracticed.Checked)
                         {
-                            this.OptionHalfLearned_CheckedChanged(sender, e);
+                            this.OptionUnpracticed_CheckedChanged(sender, e);
                         }
                     }
                 }
@@ -277,11 +277,11 @@ namespace Dialogs
 		public System.Windows.Forms.NumericUpDown CountSelector;
 		public new System.Windows.Forms.Button CancelButton;
 		public System.Windows.Forms.RadioButton OptionLearned;
-		public System.Windows.Forms.RadioButton OptionMostlyLearned;
-		public System.Windows.Forms.RadioButton OptionHalfLearned;
-		public System.Windows.Forms.RadioButton OptionNotPracticed;
-		public System.Windows.Forms.RadioButton OptionWrongOnly;
-		public System.Windows.Forms.RadioButton OptionAllMixed;
+		public System.Windows.Forms.RadioButton OptionWrong;
+		public System.Windows.Forms.RadioButton OptionUnpracticed;
+		public System.Windows.Forms.RadioButton OptionAll;
+		public System.Windows.Forms.RadioButton OptionWrongFirst;
+		public System.Windows.Forms.RadioButton OptionUnpracticedFirst;
 		public System.Windows.Forms.RadioButton OptionDefault;
 		public System.Windows.Forms.GroupBox LegendGroup;
 		public System.Windows.Forms.GroupBox ActionGroup;
@@ -300,11 +300,11 @@ namespace Dialogs
 			this.CountSelector = new System.Windows.Forms.NumericUpDown();
 			this.CancelButton = new System.Windows.Forms.Button();
 			this.OptionLearned = new System.Windows.Forms.RadioButton();
-			this.OptionMostlyLearned = new System.Windows.Forms.RadioButton();
-			this.OptionHalfLearned = new System.Windows.Forms.RadioButton();
-			this.OptionNotPracticed = new System.Windows.Forms.RadioButton();
-			this.OptionWrongOnly = new System.Windows.Forms.RadioButton();
-			this.OptionAllMixed = new System.Windows.Forms.RadioButton();
+			this.OptionWrong = new System.Windows.Forms.RadioButton();
+			this.OptionUnpracticed = new System.Windows.Forms.RadioButton();
+			this.OptionAll = new System.Windows.Forms.RadioButton();
+			this.OptionWrongFirst = new System.Windows.Forms.RadioButton();
+			this.OptionUnpracticedFirst = new System.Windows.Forms.RadioButton();
 			this.OptionDefault = new System.Windows.Forms.RadioButton();
 			this.LegendGroup = new System.Windows.Forms.GroupBox();
 			this.CorrectPicture = new System.Windows.Forms.PictureBox();
@@ -345,12 +345,12 @@ namespace Dialogs
 			this.CancelButton.UseVisualStyleBackColor = true;
 			this.CancelButton.Click += new System.EventHandler(this.CancelButton_Click);
 			this.DoubleBuffered = true;
-			resources.ApplyResources(this.OptionNotPracticed, "This is muliple code value 1 / This is muliple code type 4");
-			this.OptionNotPracticed.Checked = true;
-			this.OptionNotPracticed.Name = "This is muliple code type 4";
-			this.OptionNotPracticed.TabStop = true;
-			this.OptionNotPracticed.UseVisualStyleBackColor = true;
-			this.OptionNotPracticed.CheckedChanged += new System.EventHandler(this.OptionNotPracticed_CheckedChanged);
+			resources.ApplyResources(this.OptionAll, "This is muliple code value 1 / This is muliple code type 4");
+			this.OptionAll.Checked = true;
+			this.OptionAll.Name = "This is muliple code type 4";
+			this.OptionAll.TabStop = true;
+			this.OptionAll.UseVisualStyleBackColor = true;
+			this.OptionAll.CheckedChanged += new System.EventHandler(this.OptionAll_CheckedChanged);
 			this.DoubleBuffered = true;
 			resources.ApplyResources(this.OptionLearned, "This is muliple code values 2 / This is muliple code type 4");
 			this.OptionLearned.Name = "This is muliple code type 4";
@@ -358,29 +358,29 @@ namespace Dialogs
 			this.OptionLearned.UseVisualStyleBackColor = true;
 			this.OptionLearned.CheckedChanged += new System.EventHandler(this.OptionLearned_CheckedChanged);
 			this.DoubleBuffered = true;
-			resources.ApplyResources(this.OptionMostlyLearned, "This is muliple code values 3 / This is muliple code type 4");
-			this.OptionMostlyLearned.Name = "This is muliple code type 4";
-			this.OptionMostlyLearned.TabStop = true;
-			this.OptionMostlyLearned.UseVisualStyleBackColor = true;
-			this.OptionMostlyLearned.CheckedChanged += new System.EventHandler(this.OptionMostlyLearned_CheckedChanged);
+			resources.ApplyResources(this.OptionWrong, "This is muliple code values 3 / This is muliple code type 4");
+			this.OptionWrong.Name = "This is muliple code type 4";
+			this.OptionWrong.TabStop = true;
+			this.OptionWrong.UseVisualStyleBackColor = true;
+			this.OptionWrong.CheckedChanged += new System.EventHandler(this.OptionWrong_CheckedChanged);
 			this.DoubleBuffered = true;
-			resources.ApplyResources(this.OptionHalfLearned, "This is muliple code values 4 / This is muliple code type 4");
-			this.OptionHalfLearned.Name = "This is muliple code type 4";
-			this.OptionHalfLearned.TabStop = true;
-			this.OptionHalfLearned.UseVisualStyleBackColor = true;
-			this.OptionHalfLearned.CheckedChanged += new System.EventHandler(this.OptionHalfLearned_CheckedChanged);
+			resources.ApplyResources(this.OptionUnpracticed, "This is muliple code values 4 / This is muliple code type 4");
+			this.OptionUnpracticed.Name = "This is muliple code type 4";
+			this.OptionUnpracticed.TabStop = true;
+			this.OptionUnpracticed.UseVisualStyleBackColor = true;
+			this.OptionUnpracticed.CheckedChanged += new System.EventHandler(this.OptionUnpracticed_CheckedChanged);
 			this.DoubleBuffered = true;
-			resources.ApplyResources(this.OptionWrongOnly, "This is muliple code value 1 / This is muliple code type 4");
-			this.OptionWrongOnly.Name = "This is muliple code type 4";
-			this.OptionWrongOnly.TabStop = true;
-			this.OptionWrongOnly.UseVisualStyleBackColor = true;
-			this.OptionWrongOnly.CheckedChanged += new System.EventHandler(this.OptionWrongOnly_CheckedChanged);
+			resources.ApplyResources(this.OptionWrongFirst, "This is muliple code value 1 / This is muliple code type 4");
+			this.OptionWrongFirst.Name = "This is muliple code type 4";
+			this.OptionWrongFirst.TabStop = true;
+			this.OptionWrongFirst.UseVisualStyleBackColor = true;
+			this.OptionWrongFirst.CheckedChanged += new System.EventHandler(this.OptionWrongFirst_CheckedChanged);
 			this.DoubleBuffered = true;
-			resources.ApplyResources(this.OptionAllMixed, "This is muliple code values 2 / This is muliple code type 4");
-			this.OptionAllMixed.Name = "This is muliple code type 4";
-			this.OptionAllMixed.TabStop = true;
-			this.OptionAllMixed.UseVisualStyleBackColor = true;
-			this.OptionAllMixed.CheckedChanged += new System.EventHandler(this.OptionAllMixed_CheckedChanged);
+			resources.ApplyResources(this.OptionUnpracticedFirst, "This is muliple code values 2 / This is muliple code type 4");
+			this.OptionUnpracticedFirst.Name = "This is muliple code type 4";
+			this.OptionUnpracticedFirst.TabStop = true;
+			this.OptionUnpracticedFirst.UseVisualStyleBackColor = true;
+			this.OptionUnpracticedFirst.CheckedChanged += new System.EventHandler(this.OptionUnpracticedFirst_CheckedChanged);
 			this.DoubleBuffered = true;
 			resources.ApplyResources(this.OptionDefault, "This is muliple code values 3 / This is muliple code type 4");
 			this.OptionDefault.Checked = true;
@@ -392,10 +392,10 @@ namespace Dialogs
 			this.LegendGroup.Controls.Add(this.CorrectPicture);
 			this.LegendGroup.Controls.Add(this.WrongPicture);
 			this.LegendGroup.Controls.Add(this.NotPracticedPicture);
-			this.LegendGroup.Controls.Add(this.OptionNotPracticed);
+			this.LegendGroup.Controls.Add(this.OptionAll);
 			this.LegendGroup.Controls.Add(this.OptionLearned);
-			this.LegendGroup.Controls.Add(this.OptionMostlyLearned);
-			this.LegendGroup.Controls.Add(this.OptionHalfLearned);
+			this.LegendGroup.Controls.Add(this.OptionWrong);
+			this.LegendGroup.Controls.Add(this.OptionUnpracticed);
 			resources.ApplyResources(this.LegendGroup, "This is muliple code type 1 / This is muliple code type 5");
 			this.LegendGroup.Name = "This is muliple code type 5";
 			this.LegendGroup.TabStop = false;
@@ -413,8 +413,8 @@ namespace Dialogs
 			this.NotPracticedPicture.TabStop = false;
 			this.DoubleBuffered = true;
 			this.FilterGroup.BackColor = System.Drawing.Color.Transparent;
-			this.FilterGroup.Controls.Add(this.OptionWrongOnly);
-			this.FilterGroup.Controls.Add(this.OptionAllMixed);
+			this.FilterGroup.Controls.Add(this.OptionWrongFirst);
+			this.FilterGroup.Controls.Add(this.OptionUnpracticedFirst);
 			this.FilterGroup.Controls.Add(this.OptionDefault);
 			resources.ApplyResources(this.FilterGroup, "This is muliple code type 1 / This is muliple code type 7");
 			this.FilterGroup.Name = "This is muliple code type 7";
