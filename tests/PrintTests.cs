@@ -80,7 +80,7 @@ namespace Vocup.Tests
                 Assert.Single(Print(main, selection =>
                 {
                     selection.secondaryModeRadio.Checked = true;
-                    selection.zeroLevelCheck.Checked = true;
+                    selection.wrongCheck.Checked = true;
                 }));
                 int[] wrong = Enumerable.Range(0, 60).Where(i => (int)main.FileList.Items[i].Tag == 1).ToArray();
                 Assert.Equal(wrong, Ui.Get<int[]>(main, "selectedIndices"));

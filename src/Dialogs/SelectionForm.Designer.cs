@@ -22,10 +22,10 @@ namespace Dialogs
         public RadioButton secondOptionRadio;
         private GroupBox levelGroup;
         public int[] ItemValues;
-        public CheckBox zeroLevelCheck;
-        public CheckBox firstLevelCheck;
-        public CheckBox secondLevelCheck;
-        public CheckBox thirdLevelCheck;
+        public CheckBox wrongCheck;
+        public CheckBox unpracticedCheck;
+        public CheckBox correctCheck;
+        public CheckBox finishedCheck;
 
         // 方法
         public SelectionForm()
@@ -58,10 +58,10 @@ namespace Dialogs
             this.firstOptionRadio = new RadioButton();
             this.secondOptionRadio = new RadioButton();
             this.levelGroup = new GroupBox();
-            this.thirdLevelCheck = new CheckBox();
-            this.secondLevelCheck = new CheckBox();
-            this.zeroLevelCheck = new CheckBox();
-            this.firstLevelCheck = new CheckBox();
+            this.finishedCheck = new CheckBox();
+            this.correctCheck = new CheckBox();
+            this.wrongCheck = new CheckBox();
+            this.unpracticedCheck = new CheckBox();
             this.modeGroup.SuspendLayout();
             this.optionGroup.SuspendLayout();
             this.levelGroup.SuspendLayout();
@@ -118,29 +118,29 @@ namespace Dialogs
             this.secondOptionRadio.Name = "checkBox4";
             this.secondOptionRadio.TabStop = true;
             this.secondOptionRadio.UseVisualStyleBackColor = true;
-            this.levelGroup.Controls.Add(this.thirdLevelCheck);
-            this.levelGroup.Controls.Add(this.secondLevelCheck);
-            this.levelGroup.Controls.Add(this.zeroLevelCheck);
-            this.levelGroup.Controls.Add(this.firstLevelCheck);
+            this.levelGroup.Controls.Add(this.finishedCheck);
+            this.levelGroup.Controls.Add(this.correctCheck);
+            this.levelGroup.Controls.Add(this.wrongCheck);
+            this.levelGroup.Controls.Add(this.unpracticedCheck);
             resources.ApplyResources(this.levelGroup, "groupBox3");
             this.levelGroup.Name = "groupBox3";
             this.levelGroup.TabStop = false;
-            resources.ApplyResources(this.thirdLevelCheck, "checkBox5");
-            this.thirdLevelCheck.Name = "checkBox5";
-            this.thirdLevelCheck.UseVisualStyleBackColor = true;
-            this.thirdLevelCheck.CheckedChanged += new EventHandler(this.thirdLevelCheck_CheckedChanged);
-            resources.ApplyResources(this.secondLevelCheck, "rb_Q3");
-            this.secondLevelCheck.Name = "rb_Q3";
-            this.secondLevelCheck.UseVisualStyleBackColor = true;
-            this.secondLevelCheck.CheckedChanged += new EventHandler(this.secondLevelCheck_CheckedChanged);
-            resources.ApplyResources(this.zeroLevelCheck, "rb_Q1");
-            this.zeroLevelCheck.Name = "rb_Q1";
-            this.zeroLevelCheck.UseVisualStyleBackColor = true;
-            this.zeroLevelCheck.CheckedChanged += new EventHandler(this.zeroLevelCheck_CheckedChanged);
-            resources.ApplyResources(this.firstLevelCheck, "rb_Q2");
-            this.firstLevelCheck.Name = "rb_Q2";
-            this.firstLevelCheck.UseVisualStyleBackColor = true;
-            this.firstLevelCheck.CheckedChanged += new EventHandler(this.firstLevelCheck_CheckedChanged);
+            resources.ApplyResources(this.finishedCheck, "checkBox5");
+            this.finishedCheck.Name = "checkBox5";
+            this.finishedCheck.UseVisualStyleBackColor = true;
+            this.finishedCheck.CheckedChanged += new EventHandler(this.finishedCheck_CheckedChanged);
+            resources.ApplyResources(this.correctCheck, "rb_Q3");
+            this.correctCheck.Name = "rb_Q3";
+            this.correctCheck.UseVisualStyleBackColor = true;
+            this.correctCheck.CheckedChanged += new EventHandler(this.correctCheck_CheckedChanged);
+            resources.ApplyResources(this.wrongCheck, "rb_Q1");
+            this.wrongCheck.Name = "rb_Q1";
+            this.wrongCheck.UseVisualStyleBackColor = true;
+            this.wrongCheck.CheckedChanged += new EventHandler(this.wrongCheck_CheckedChanged);
+            resources.ApplyResources(this.unpracticedCheck, "rb_Q2");
+            this.unpracticedCheck.Name = "rb_Q2";
+            this.unpracticedCheck.UseVisualStyleBackColor = true;
+            this.unpracticedCheck.CheckedChanged += new EventHandler(this.unpracticedCheck_CheckedChanged);
             this.AcceptButton = this.okButton;
             this.AutoScaleMode = AutoScaleMode.None;
             resources.ApplyResources(this, "$this");
@@ -240,7 +240,7 @@ namespace Dialogs
             }
         }
 
-        private void firstLevelCheck_CheckedChanged(object sender, EventArgs e)
+        private void unpracticedCheck_CheckedChanged(object sender, EventArgs e)
         {
             if (this.selectAllButton.Enabled)
             {
@@ -252,7 +252,7 @@ namespace Dialogs
                 this.selectAllButton.Enabled = false;
                 this.selectNoneButton.Enabled = false;
             }
-            if (this.firstLevelCheck.Checked)
+            if (this.unpracticedCheck.Checked)
             {
                 for (int j = 0; j < this.ItemList.Items.Count; j++)
                 {
@@ -273,7 +273,7 @@ namespace Dialogs
                     }
                 }
             }
-            if (!this.zeroLevelCheck.Checked && !this.secondLevelCheck.Checked && !this.firstLevelCheck.Checked && !this.thirdLevelCheck.Checked)
+            if (!this.wrongCheck.Checked && !this.correctCheck.Checked && !this.unpracticedCheck.Checked && !this.finishedCheck.Checked)
             {
                 this.selectAllButton.Enabled = true;
                 this.selectNoneButton.Enabled = true;
@@ -281,7 +281,7 @@ namespace Dialogs
             }
         }
 
-        private void zeroLevelCheck_CheckedChanged(object sender, EventArgs e)
+        private void wrongCheck_CheckedChanged(object sender, EventArgs e)
         {
             if (this.selectAllButton.Enabled)
             {
@@ -293,7 +293,7 @@ namespace Dialogs
                 this.selectAllButton.Enabled = false;
                 this.selectNoneButton.Enabled = false;
             }
-            if (this.zeroLevelCheck.Checked)
+            if (this.wrongCheck.Checked)
             {
                 for (int j = 0; j < this.ItemList.Items.Count; j++)
                 {
@@ -314,7 +314,7 @@ namespace Dialogs
                     }
                 }
             }
-            if (!this.zeroLevelCheck.Checked && !this.secondLevelCheck.Checked && !this.firstLevelCheck.Checked && !this.thirdLevelCheck.Checked)
+            if (!this.wrongCheck.Checked && !this.correctCheck.Checked && !this.unpracticedCheck.Checked && !this.finishedCheck.Checked)
             {
                 this.selectAllButton.Enabled = true;
                 this.selectNoneButton.Enabled = true;
@@ -322,7 +322,7 @@ namespace Dialogs
             }
         }
 
-        private void secondLevelCheck_CheckedChanged(object sender, EventArgs e)
+        private void correctCheck_CheckedChanged(object sender, EventArgs e)
         {
             if (this.selectAllButton.Enabled)
             {
@@ -334,12 +334,12 @@ namespace Dialogs
                 this.selectAllButton.Enabled = false;
                 this.selectNoneButton.Enabled = false;
             }
-            if (this.secondLevelCheck.Checked)
+            if (this.correctCheck.Checked)
             {
                 for (int j = 0; j < this.ItemList.Items.Count; j++)
                 {
-                    int num4 = this.ItemValues[j];
-                    if ((num4 > 1) && (num4 <= Vocup.Properties.Settings.Default.max))
+                    int state = this.ItemValues[j];
+                    if ((state > 1) && (state <= Vocup.Properties.Settings.Default.max))
                     {
                         this.ItemList.SetItemChecked(j, true);
                     }
@@ -350,14 +350,14 @@ namespace Dialogs
             {
                 for (int k = 0; k < this.ItemList.Items.Count; k++)
                 {
-                    int num3 = this.ItemValues[k];
-                    if ((num3 > 1) && (num3 <= Vocup.Properties.Settings.Default.max))
+                    int state = this.ItemValues[k];
+                    if ((state > 1) && (state <= Vocup.Properties.Settings.Default.max))
                     {
                         this.ItemList.SetItemChecked(k, false);
                     }
                 }
             }
-            if (!this.zeroLevelCheck.Checked && !this.secondLevelCheck.Checked && !this.firstLevelCheck.Checked && !this.thirdLevelCheck.Checked)
+            if (!this.wrongCheck.Checked && !this.correctCheck.Checked && !this.unpracticedCheck.Checked && !this.finishedCheck.Checked)
             {
                 this.selectAllButton.Enabled = true;
                 this.selectNoneButton.Enabled = true;
@@ -365,7 +365,7 @@ namespace Dialogs
             }
         }
 
-        private void thirdLevelCheck_CheckedChanged(object sender, EventArgs e)
+        private void finishedCheck_CheckedChanged(object sender, EventArgs e)
         {
             if (this.selectAllButton.Enabled)
             {
@@ -377,7 +377,7 @@ namespace Dialogs
                 this.selectAllButton.Enabled = false;
                 this.selectNoneButton.Enabled = false;
             }
-            if (this.thirdLevelCheck.Checked)
+            if (this.finishedCheck.Checked)
             {
                 for (int j = 0; j < this.ItemList.Items.Count; j++)
                 {
@@ -398,7 +398,7 @@ namespace Dialogs
                     }
                 }
             }
-            if (!this.zeroLevelCheck.Checked && !this.secondLevelCheck.Checked && !this.firstLevelCheck.Checked && !this.thirdLevelCheck.Checked)
+            if (!this.wrongCheck.Checked && !this.correctCheck.Checked && !this.unpracticedCheck.Checked && !this.finishedCheck.Checked)
             {
                 this.selectAllButton.Enabled = true;
                 this.selectNoneButton.Enabled = true;
