@@ -68,7 +68,7 @@ namespace Vocup.Tests
             using (MainForm2 main = Book(60))
             {
                 Assert.Equal(2, Print(main, selection => { }).Length);
-                Assert.Equal(60, Ui.Get<int>(main, "pageIndex"));
+                Assert.Equal(60, Ui.Get<int>(main, "printIndex"));
             }
         }
 
@@ -84,7 +84,7 @@ namespace Vocup.Tests
                 }));
                 int[] wrong = Enumerable.Range(0, 60).Where(i => (int)main.FileList.Items[i].Tag == 1).ToArray();
                 Assert.Equal(wrong, Ui.Get<int[]>(main, "selectedIndices"));
-                Assert.Equal(20, Ui.Get<int>(main, "pageIndex"));
+                Assert.Equal(20, Ui.Get<int>(main, "printIndex"));
             }
         }
 

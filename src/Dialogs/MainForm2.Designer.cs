@@ -94,7 +94,7 @@ namespace Dialogs
 		private Thread workerThread;
 		private int[] selectedIndices;
 		private bool isBusy;
-		private int pageIndex;
+		private int printIndex;
 		private int thumbnailSize;
 		private int totalItems;
 		private bool isLoading;
@@ -104,7 +104,7 @@ namespace Dialogs
 		private bool isLoaded;
 		private string fileFormat;
 		private string currentFilePath;
-		private string pendingText;
+		private string searchText;
 		private System.Random random = new System.Random();
 		private SelectionForm printSelection;
 

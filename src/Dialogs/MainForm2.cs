@@ -20,11 +20,11 @@ namespace Dialogs {
             fileSelectionDialog.InitialDirectory = (System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + (@"\" + Vocup.Properties.language.personal_directory));
             fileSelectionDialog.Filter = (Vocup.Properties.language.personal_directory + @" (*.vhf)|*.vhf");
             if ((fileSelectionDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)) {
-                bool dialogCanceled = true;
+                bool goOn = true;
                 if (this.isDirty) {
-                    dialogCanceled = this.saveDialog();
+                    goOn = this.saveDialog();
                 }
-                if (dialogCanceled) {
+                if (goOn) {
                     this.FileList.BeginUpdate();
                     this.loadFile(fileSelectionDialog.FileName);
                     this.FileList.EndUpdate();
@@ -55,14 +55,14 @@ namespace Dialogs {
             newfile.OptionsGroup.Enabled = false;
             System.Windows.Forms.DialogResult result = newfile.ShowDialog();
             if ((System.Windows.Forms.DialogResult.OK == result)) {
-                bool dialogCanceled = true;
+                bool goOn = true;
                 if (this.isDirty) {
-                    dialogCanceled = this.saveDialog();
+                    goOn = this.saveDialog();
                 }
                 else if (this.isLoaded) {
                     this.saveFile(false);
                 }
-                if (dialogCanceled) {
+                if (goOn) {
                     this.FileList.BeginUpdate();
                     this.FileList.GridLines = Vocup.Properties.Settings.Default.GridLines;
                     this.FileList.Clear();
@@ -110,7 +110,7 @@ namespace Dialogs {
                     this.SortMenuItem.Enabled = false;
                     this.resetBtnChanged();
                     this.StartButton.Focus();
-                    this.pendingText = "";
+                    this.searchText = "";
                     this.Text = Vocup.Properties.language.name;
                     this.CategoryTree.SelectedNode = this.CategoryTree.Nodes[0];
                     if (newfile.SecondModeRadio.Checked) {
@@ -155,7 +155,7 @@ namespace Dialogs {
             this.printButton.Enabled = false;
             this.FilterMenuItem.Enabled = false;
             this.SortMenuItem.Enabled = false;
-            this.pendingText = "";
+            this.searchText = "";
             this.isDirty = false;
             this.fileFormat = "";
             this.currentFilePath = "";
@@ -166,7 +166,7 @@ namespace Dialogs {
         /// <summary>
         ///Add a vocable to the list and offer to add the next one
         ///</summary>
-        private void AddVocable(bool path) {
+        private void AddVocable(bool followUp) {
             string left_text = this.FileList.Columns[1].Text;
             string right_text = this.FileList.Columns[2].Text;
             VocableDialog vocable = new VocableDialog();
@@ -176,7 +176,7 @@ namespace Dialogs {
             vocable.RightLabel.Text = right_text;
             vocable.SynonymLabel.Text = (right_text + (@"”" + (Vocup.Properties.language.synonym + @"(")));
             vocable.SynonymPanel.Enabled = false;
-            if (path) {
+            if (followUp) {
                 vocable.ContinueButton.Text = Vocup.Properties.language.fertig;
                 vocable.ContinueButton.TabIndex = 0;
                 vocable.AcceptButton = vocable.ContinueButton;
@@ -253,20 +253,20 @@ namespace Dialogs {
             vocable.SynonymLabel.Text = (right_text + (@"”" + (Vocup.Properties.language.synonym + @"(")));
             string cachetext = this.FileList.SelectedItems[0].SubItems[1].Text;
             string cachetext2 = this.FileList.SelectedItems[0].SubItems[2].Text;
-            string[] Text = cachetext2.Split('<');
-            string left = Text[0];
-            string right = "";
-            if ((Text.Length > 1)) {
-                right = Text[1];
+            string[] parts = cachetext2.Split('<');
+            string translation = parts[0];
+            string synonym = "";
+            if ((parts.Length > 1)) {
+                synonym = parts[1];
             }
             vocable.LeftTextBox.Text = cachetext;
-            vocable.RightTextBox.Text = left;
-            vocable.SynonymInput.Text = right;
+            vocable.RightTextBox.Text = translation;
+            vocable.SynonymInput.Text = synonym;
             vocable.SynonymPanel.Enabled = true;
             System.Windows.Forms.DialogResult result = vocable.ShowDialog();
             if (((((vocable.LeftTextBox.Text != cachetext) 
-                        || ((vocable.RightTextBox.Text != left) 
-                        || (vocable.SynonymInput.Text != right))) 
+                        || ((vocable.RightTextBox.Text != translation) 
+                        || (vocable.SynonymInput.Text != synonym))) 
                         || vocable.ResetCheckBox.Checked) 
                         && (System.Windows.Forms.DialogResult.OK == result))) {
                 bool exists = false;
@@ -571,7 +571,7 @@ namespace Dialogs {
             this.FileList.Items.AddRange(items.ToArray());
             this.FileList.Enabled = true;
             this.fileFormat = lines[2];
-            this.pendingText = "";
+            this.searchText = "";
             this.VocableGroupBox.Enabled = true;
             this.LearningGroupBox.Enabled = true;
             this.SettingsGroupBox.Enabled = true;
@@ -818,7 +818,7 @@ namespace Dialogs {
         ///Select the next vocable after the selected one whose word or translation holds the search text
         ///</summary>
         private void ChooseSynonymButton_Click(object sender, System.EventArgs e) {
-            this.pendingText = this.SynonymTextBox.Text;
+            this.searchText = this.SynonymTextBox.Text;
             int count = this.FileList.Items.Count;
             int start = 0;
             if ((this.FileList.SelectedItems.Count > 0)) {
@@ -826,8 +826,8 @@ namespace Dialogs {
             }
             for (int i = 0; (i < count); i = (i + 1)) {
                 System.Windows.Forms.ListViewItem item = this.FileList.Items[((start + i) % count)];
-                if (((item.SubItems[1].Text.IndexOf(this.pendingText, System.StringComparison.CurrentCultureIgnoreCase) >= 0) 
-                            || (item.SubItems[2].Text.IndexOf(this.pendingText, System.StringComparison.CurrentCultureIgnoreCase) >= 0))) {
+                if (((item.SubItems[1].Text.IndexOf(this.searchText, System.StringComparison.CurrentCultureIgnoreCase) >= 0) 
+                            || (item.SubItems[2].Text.IndexOf(this.searchText, System.StringComparison.CurrentCultureIgnoreCase) >= 0))) {
                     item.Selected = true;
                     item.Focused = true;
                     item.EnsureVisible();
@@ -1012,7 +1012,7 @@ namespace Dialogs {
         }
         
         private void printDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
-            this.pageIndex = 0;
+            this.printIndex = 0;
             this.selectedIndices = new int[this.printSelection.ItemList.CheckedIndices.Count];
             this.printSelection.ItemList.CheckedIndices.CopyTo(this.selectedIndices, 0);
         }
@@ -1038,16 +1038,16 @@ namespace Dialogs {
                     e.Graphics.DrawString(this.FileList.Columns[2].Text, headerFont, System.Drawing.Brushes.Black, (bounds.Left + half), bounds.Top);
                     float y = (bounds.Top + (lineHeight * 1.5F));
                     e.Graphics.DrawLine(System.Drawing.Pens.Black, bounds.Left, (y - 4), bounds.Right, (y - 4));
-                    for (; ((this.pageIndex < this.selectedIndices.Length) 
-                                && ((y + lineHeight) <= bounds.Bottom)); this.pageIndex = (this.pageIndex + 1)) {
-                        System.Windows.Forms.ListViewItem item = this.FileList.Items[this.selectedIndices[this.pageIndex]];
+                    for (; ((this.printIndex < this.selectedIndices.Length) 
+                                && ((y + lineHeight) <= bounds.Bottom)); this.printIndex = (this.printIndex + 1)) {
+                        System.Windows.Forms.ListViewItem item = this.FileList.Items[this.selectedIndices[this.printIndex]];
                         e.Graphics.DrawString(item.SubItems[1].Text, font, System.Drawing.Brushes.Black, bounds.Left, y);
                         e.Graphics.DrawString(item.SubItems[2].Text, font, System.Drawing.Brushes.Black, (bounds.Left + half), y);
                         y = (y + lineHeight);
                     }
                 }
             }
-            e.HasMorePages = (this.pageIndex < this.selectedIndices.Length);
+            e.HasMorePages = (this.printIndex < this.selectedIndices.Length);
         }
         
         private void printPreviewDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
@@ -1071,21 +1071,21 @@ namespace Dialogs {
             centered.Alignment = System.Drawing.StringAlignment.Center;
             centered.LineAlignment = System.Drawing.StringAlignment.Center;
             using (System.Drawing.Font font = new System.Drawing.Font(this.Font.FontFamily, 11F)) {
-                for (float y = bounds.Top; ((this.pageIndex < this.selectedIndices.Length) 
+                for (float y = bounds.Top; ((this.printIndex < this.selectedIndices.Length) 
                             && ((y + height) <= bounds.Bottom)); y = (y + height)) {
                     for (int column = 0; ((column < 2) 
-                                && (this.pageIndex < this.selectedIndices.Length)); column = (column + 1)) {
-                        System.Windows.Forms.ListViewItem item = this.FileList.Items[this.selectedIndices[this.pageIndex]];
+                                && (this.printIndex < this.selectedIndices.Length)); column = (column + 1)) {
+                        System.Windows.Forms.ListViewItem item = this.FileList.Items[this.selectedIndices[this.printIndex]];
                         float x = (bounds.Left + (column * width));
                         e.Graphics.DrawRectangle(System.Drawing.Pens.Black, x, y, width, height);
                         e.Graphics.DrawLine(System.Drawing.Pens.Gray, (x + (width / 2)), y, (x + (width / 2)), (y + height));
                         e.Graphics.DrawString(item.SubItems[left].Text, font, System.Drawing.Brushes.Black, new System.Drawing.RectangleF(x, y, (width / 2), height), centered);
                         e.Graphics.DrawString(item.SubItems[right].Text, font, System.Drawing.Brushes.Black, new System.Drawing.RectangleF((x + (width / 2)), y, (width / 2), height), centered);
-                        this.pageIndex = (this.pageIndex + 1);
+                        this.printIndex = (this.printIndex + 1);
                     }
                 }
             }
-            e.HasMorePages = (this.pageIndex < this.selectedIndices.Length);
+            e.HasMorePages = (this.printIndex < this.selectedIndices.Length);
         }
         
         /// <summary>
