@@ -86,8 +86,7 @@ namespace Dialogs
 		private void InsertButton_Click(object sender, EventArgs e)
 		{
 			SpecialCharactersDialog dialog = new SpecialCharactersDialog();
-			DialogResult result = DialogResult.None;
-			result = dialog.ShowDialog();
+			DialogResult result = dialog.ShowDialog();
 			dialog.Dispose();
 			string current = this.activeTextBox;
 			if (current == null)

@@ -48,7 +48,7 @@ namespace Dialogs
             }
             if (this.OptionDefault.Checked)
             {
-                this.CountSelector.Maximum = (decimal)this.TotalCount;
+                this.CountSelector.Maximum = this.TotalCount;
                 if (this.TotalCount >= 40)
                 {
                     this.PrimaryButton.Enabled = true;
@@ -76,7 +76,7 @@ namespace Dialogs
             }
             else
             {
-                this.CountSelector.Maximum = (decimal)(this.TotalCount - this.CorrectCount);
+                this.CountSelector.Maximum = this.TotalCount - this.CorrectCount;
                 if (this.TotalCount - this.CorrectCount >= 40)
                 {
                     this.PrimaryButton.Enabled = true;
@@ -109,7 +109,7 @@ namespace Dialogs
         {
             if (this.OptionLearned.Checked)
             {
-                this.CountSelector.Maximum = (decimal)this.CorrectCount;
+                this.CountSelector.Maximum = this.CorrectCount;
                 if (this.CorrectCount >= 40)
                 {
                     this.PrimaryButton.Enabled = true;
@@ -147,7 +147,7 @@ namespace Dialogs
         {
             if (this.OptionWrong.Checked)
             {
-                this.CountSelector.Maximum = (decimal)this.WrongCount;
+                this.CountSelector.Maximum = this.WrongCount;
                 if (this.WrongCount >= 40)
                 {
                     this.PrimaryButton.Enabled = true;
@@ -178,7 +178,7 @@ namespace Dialogs
         {
             if (this.OptionUnpracticed.Checked)
             {
-                this.CountSelector.Maximum = (decimal)this.UnpracticedCount;
+                this.CountSelector.Maximum = this.UnpracticedCount;
                 if (this.UnpracticedCount >= 40)
                 {
                     this.PrimaryButton.Enabled = true;
@@ -261,9 +261,7 @@ namespace Dialogs
         {
             if (disposing)
             {
-                bool flag = this.components != null;
-                bool flag2 = flag;
-                if (flag2)
+                if (this.components != null)
                 {
                     this.components.Dispose();
                 }

@@ -6,7 +6,6 @@ namespace Dialogs
 
     public class SelectionForm : Form
     {
-        // 字段
         private IContainer components = null;
         private Label label;
         private Button selectAllButton;
@@ -27,7 +26,6 @@ namespace Dialogs
         public CheckBox correctCheck;
         public CheckBox finishedCheck;
 
-        // 方法
         public SelectionForm()
         {
             this.InitializeComponent();
@@ -168,7 +166,6 @@ namespace Dialogs
             base.PerformLayout();
         }
 
-        // 事件
         private void selectAllButton_Click(object sender, EventArgs e)
         {
             int count = this.ItemList.Items.Count;

@@ -1,8 +1,3 @@
-#region
-
-
-#endregion
-
 namespace Vocup
 {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder",
