@@ -931,25 +931,23 @@ namespace Dialogs {
         ///The vocables that the practice options pick, in their order, as many as chosen
         ///</summary>
         private System.Collections.Generic.List<System.Windows.Forms.ListViewItem> chooseVocables(PracticeForm choose) {
-            int max = Vocup.Properties.Settings.Default.max;
             System.Collections.Generic.List<System.Windows.Forms.ListViewItem> picked = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
             for (int i = 0; (i < this.FileList.Items.Count); i = (i + 1)) {
-                int state = ((int)(this.FileList.Items[i].Tag));
+                int image = stateImage(((int)(this.FileList.Items[i].Tag)));
                 bool take;
                 if (choose.OptionLearned.Checked) {
-                    take = ((state >= 2) 
-                                && (state <= max));
+                    take = (image == 2);
                 }
                 else if (choose.OptionWrong.Checked) {
-                    take = (state == 1);
+                    take = (image == 1);
                 }
                 else if (choose.OptionUnpracticed.Checked) {
-                    take = (state == 0);
+                    take = (image == 0);
                 }
                 else {
-                    take = ((state <= max) 
+                    take = ((image < 3) 
                                 && (choose.OptionDefault.Checked 
-                                || (state < 2)));
+                                || (image < 2)));
                 }
                 if (take) {
                     picked.Insert(this.random.Next((picked.Count + 1)), this.FileList.Items[i]);
